@@ -1,0 +1,177 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+
+
+namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
+{
+    /// <summary>
+    /// Report for grade 3, term 2. It loads the same four subjects as term 3, but subjects 2, 5 and
+    /// 8 have more marks each.
+    /// </summary>
+    public class frmPrintGr3Term2Dorraren : frmPrintReportMaster
+    {
+
+        /// <summary>
+        /// The report file name must match this term's layout, because the number of mark fields
+        /// differs from term to term.
+        /// </summary>
+        protected override string setReportPath()
+        {
+            return "rptGr3Term2Dorraren.rdlc";
+        }
+
+        /// <summary>
+        /// Doubles each single quote so that a grade name with an apostrophe stays inside its SQL
+        /// string literal; null passes through unchanged.
+        /// </summary>
+        private static string escapeSql(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+        protected override void fillReportDetails()
+        {
+ 
+            DataSet dtChildDetails = new DataSet();
+            DataSet dtMarkDetails = new DataSet();
+
+            String tableMARK = "mark_bin_table";
+
+            // "Year Mark" and "Promotion Mark" both read the term 4 marks and set the heading to
+            // "Term 4"; any other name keeps the chosen term number.
+            int termNo = Program.XTerm.termNumberInteger;            
+            if (Program.XTerm.termNameString.Equals("Year Mark"))
+            {
+                termNameStr = "Term 4";
+                termNo = 4;
+            }
+            if (Program.XTerm.termNameString.Equals("Promotion Mark"))
+            {
+                termNameStr = "Term 4";
+                termNo = 4;
+            }
+            if (Program.XTerm.termNameString.Equals("Term 4"))
+            {
+                termNo = 4;
+            }
+
+            try
+            {
+                //read class children
+                if (MainClass.UserControlMod.queryDB("SELECT child_table.child_id_int, child_table.gradeNum_int, child_table.gradeName_str, child_table.child_surname_str, child_table.child_known_as_str, child_table.child_birthDate_str, child_table.child_Language_int, child_table.child_status_int " +
+                                                     "FROM child_table " +
+                                                     "WHERE (child_table.gradeName_str = '" + escapeSql(Program.XGrade.gradeNameString) + "') AND (child_table.child_status_int <> 0) " +
+                                                     "ORDER BY child_table.child_surname_str, child_table.gradeName_str", "ChildList", ref dtChildDetails, "School"))
+                {
+                    // Pupils are ordered by surname, and those with status 0 are left out.
+                    for (int i = 0; i < dtChildDetails.Tables["ChildList"].Rows.Count; i++)
+                    {
+                        //fill children details
+                        String childID = Convert.ToString(dtChildDetails.Tables["ChildList"].Rows[i]["child_id_int"]);
+                        printClassSchoolReport child = new printClassSchoolReport(childID, Convert.ToString(dtChildDetails.Tables["ChildList"].Rows[i]["child_surname_str"]), Convert.ToString(dtChildDetails.Tables["ChildList"].Rows[i]["child_known_as_str"]), Convert.ToString(dtChildDetails.Tables["ChildList"].Rows[i]["child_birthDate_str"]));
+                        //read each childs marks
+                        dtMarkDetails.Clear();
+                        // j moves through the subject-ordered mark rows. The checks for ids 2, 3,
+                        // 5 and 8 must stay in that order, so that a subject with no row is
+                        // skipped without moving past the next subject's row.
+                        int j = 0;
+
+                        // The matching below depends on the ORDER BY subject_id_int; a row for any
+                        // other subject id placed before a later subject blocks that subject from
+                        // matching.
+                        if (MainClass.UserControlMod.queryDB("SELECT * FROM " + tableMARK + " WHERE child_id_int = " + childID + 
+                                                             " AND term_id_int = " + termNo + " AND gradeName_str = '" + escapeSql(Program.XGrade.gradeNameString) + "' " +
+                                                             "ORDER BY subject_id_int", "Mark", ref dtMarkDetails, "School"))
+                        {
+                            //######## LOAD AFRIKAANS #########
+                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 2)
+                            {
+                                // Subject 2 fills eleven marks in term 2, compared with nine in
+                                // term 3.
+                                child.t1m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
+                                child.t1m2 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark2"]);
+                                child.t1m3 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark3"]);
+                                child.t1m4 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark4"]);
+                                child.t1m5 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark5"]);
+                                child.t1m6 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark6"]);
+                                child.t1m7 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark7"]);
+                                child.t1m8 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark8"]);
+                                child.t1m9 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark9"]);
+                                child.t1m10 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark10"]);
+                                child.t1m11 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark11"]);
+                                child.comment1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["comment"]);
+                                j++;
+                            }
+                            //######## LOAD ENG HOME LANGUAGE
+
+                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 3)
+                            {
+                                // Subject 3 has three marks, the same as in term 3.
+                                child.t2m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
+                                child.t2m2 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark2"]);
+                                child.t2m3 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark3"]);                                
+                                child.comment2 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["comment"]);
+                                j++;
+                            }
+                            //######## LOAD MATHEMATICS
+                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 5)
+                            {
+                                // Subject 5 fills ten marks in term 2.
+                                child.t3m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
+                                child.t3m2 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark2"]);
+                                child.t3m3 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark3"]);
+                                child.t3m4 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark4"]);
+                                child.t3m5 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark5"]);
+                                child.t3m6 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark6"]);
+                                child.t3m7 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark7"]);
+                                child.t3m8 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark8"]);
+                                child.t3m9 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark9"]);
+                                child.t3m10 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark10"]);
+                                child.comment3 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["comment"]);
+                                j++;
+                            }
+                            //######## LOAD LIfe Skills
+                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 8)
+                            {
+                                // Subject 8 fills seven marks in term 2.
+                                child.t4m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
+                                child.t4m2 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark2"]);
+                                child.t4m3 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark3"]);
+                                child.t4m4 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark4"]);
+                                child.t4m5 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark5"]);
+                                child.t4m6 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark6"]);
+                                child.t4m7 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark7"]);
+                                child.comment4 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["comment"]);
+                                j++;
+                            }
+                        }
+                        // Each pupil is added whether or not any marks were found.
+                        reportList.Add(child);
+
+                    }
+                }
+            }
+            catch (NullReferenceException exc)
+            {
+                // Stops loading; only pupils already added will be in the report.
+                System.Windows.Forms.MessageBox.Show("Null Reference exception\n" + exc.Message);
+            }
+            catch (Exception exc)
+            {
+                // Reading past the last mark row, which happens when a pupil has fewer subject
+                // rows than the checks expect, ends up here and stops the whole class loading.
+                System.Windows.Forms.MessageBox.Show("Please insert marks before printing reports" + exc.Message);
+            }
+        }
+
+        //class report parameters
+        protected override void fillParameters()
+        {            
+            // The heading and department code parameters are filled the same way as for term 3.
+            paraHeadingGradeTerm();
+            paraDeptCodesJunior();
+        }
+    }
+}
