@@ -1,20 +1,14 @@
 using System.Windows.Forms;
-using CalsaLin.BibleStudies;
 using CalsaLin.LandaTra;
 using CalsaLin.Lists;
 
 
-using ReportLib;
-using MarksElements;
-using CalsaLin.DAO;
 using System.Data.SqlServerCe;
 using System.Drawing.Drawing2D;
 
 
 
 
-using ComboboxClasses;
-using DAO;
 
 
 namespace CalsaLin.LaunchPad

@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
-using CalsaLin.BibleStudies;
 using CalsaLin.LandaTra;
 
-using ComboboxClasses;
-using MarksElements;
-using ReportLib;
 using System.Windows.Media.TextFormatting;
-using CalsaLin.DAO;
-using LogicLib;
 
 
 

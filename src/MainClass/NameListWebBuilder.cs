@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using CalsaLin.ManageDatabase;
 using System.Data;
-using CalsaLin.SQL;
 
 namespace CalsaLin.MainClass
 {

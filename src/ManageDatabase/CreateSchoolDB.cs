@@ -113,7 +113,9 @@ namespace CalsaLin.ManageDatabase
         + "    subjectNameEnglish_str      NVARCHAR(50),"
         + "    subjectNameAfrikaans_str    NVARCHAR(50),"
         + "    linkedSubjectId_csv         NVARCHAR(50),"
-        + "    subjectPrintOrder_int       TINYINT)";    
+        + "    subjectPrintOrder_int       TINYINT,"
+        + "    SBA_Mark_int                INTEGER,"
+        + "    Exam_Mark_int               INTEGER)";    
     
         /// <summary>
         /// Holds one mark book layout per row, keyed by values from grade, subject, language and

@@ -97,7 +97,7 @@ namespace CalsaLin.SummaryStatistics
             // Only the box for the current phase is enabled, with its first grade preselected.
             // Pre-primary shares the junior box with Foundation. Any other phase name, or none,
             // leaves every box and the print button disabled, as InitializeComponent set them.
-            if (((phaseName_str = CalsaLin.MainClass.Program.XPhase.phaseName_str) != null) && phaseName_str.Equals("Pre-primary"))
+            if (((phaseName_str = CalsaLin.Program.XPhase.phaseName_str) != null) && phaseName_str.Equals("Pre-primary"))
             {
                 this.rbGrade1.Checked = true;
                 this.gbJuniorPhase.Enabled = true;
@@ -142,7 +142,7 @@ namespace CalsaLin.SummaryStatistics
             // number 99.
             UserControlMod.queryDB("SELECT departmentAnalysis_table.gradeNum_int, departmentAnalysis_table.subject_id_int, departmentAnalysis_table.term_id_int,  departmentAnalysis_table.n1, departmentAnalysis_table.n2, departmentAnalysis_table.n3,  departmentAnalysis_table.n4,  departmentAnalysis_table.n5,  departmentAnalysis_table.n6,  departmentAnalysis_table.n7,  departmentAnalysis_table.total,  listOfSubjects_table.subjectNameEnglish_str FROM departmentAnalysis_table INNER JOIN listOfSubjects_table ON departmentAnalysis_table.subject_id_int = listOfSubjects_table.subject_id_int WHERE (departmentAnalysis_table.gradeNum_int = " + gradeNo + ")ORDER BY departmentAnalysis_table.term_id_int, departmentAnalysis_table.subject_id_int", "dbArray", ref rds, "School");
             List<CalsaLin.SummaryStatistics.rptClassInterStats> items = new List<CalsaLin.SummaryStatistics.rptClassInterStats>();
-            int currentTermNo = CalsaLin.MainClass.Program.XTerm.termNumberInteger;
+            int currentTermNo = CalsaLin.Program.XTerm.termNumberInteger;
             for (int i = 0; i < rds.Tables["dbArray"].Rows.Count; i++)
             {
                 // Short subject codes become full names for the report. Any other stored name
@@ -234,7 +234,7 @@ namespace CalsaLin.SummaryStatistics
             DataSet rds = new DataSet();
             UserControlMod.queryDB("SELECT departmentAnalysis_table.gradeNum_int, departmentAnalysis_table.subject_id_int, departmentAnalysis_table.term_id_int,  departmentAnalysis_table.n1, departmentAnalysis_table.n2, departmentAnalysis_table.n3,  departmentAnalysis_table.n4,  departmentAnalysis_table.n5, departmentAnalysis_table.n6,  departmentAnalysis_table.n7,  departmentAnalysis_table.total,  listOfSubjects_table.subjectNameEnglish_str FROM departmentAnalysis_table INNER JOIN listOfSubjects_table ON departmentAnalysis_table.subject_id_int = listOfSubjects_table.subject_id_int WHERE (departmentAnalysis_table.gradeNum_int = " + gradeNo + ")ORDER BY departmentAnalysis_table.term_id_int, departmentAnalysis_table.subject_id_int", "dbArray", ref rds, "School");
             List<CalsaLin.SummaryStatistics.rptClassInterStats> items = new List<CalsaLin.SummaryStatistics.rptClassInterStats>();
-            int currentTermNo = CalsaLin.MainClass.Program.XTerm.termNumberInteger;
+            int currentTermNo = CalsaLin.Program.XTerm.termNumberInteger;
             for (int i = 0; i < rds.Tables["dbArray"].Rows.Count; i++)
             {
                 // Here "Maths" becomes "Numeracy", while the senior phase maps it to
@@ -323,7 +323,7 @@ namespace CalsaLin.SummaryStatistics
             DataSet rds = new DataSet();
             UserControlMod.queryDB("SELECT departmentAnalysis_table.gradeNum_int, departmentAnalysis_table.subject_id_int, departmentAnalysis_table.term_id_int,  departmentAnalysis_table.n1, departmentAnalysis_table.n2, departmentAnalysis_table.n3,  departmentAnalysis_table.n4,  departmentAnalysis_table.n5,  departmentAnalysis_table.n6,  departmentAnalysis_table.n7,  departmentAnalysis_table.total,  listOfSubjects_table.subjectNameEnglish_str FROM departmentAnalysis_table INNER JOIN listOfSubjects_table ON departmentAnalysis_table.subject_id_int = listOfSubjects_table.subject_id_int WHERE (departmentAnalysis_table.gradeNum_int = " + gradeNo + ")ORDER BY departmentAnalysis_table.term_id_int, departmentAnalysis_table.subject_id_int", "dbArray", ref rds, "School");
             List<CalsaLin.SummaryStatistics.rptClassInterStats> items = new List<CalsaLin.SummaryStatistics.rptClassInterStats>();
-            int currentTermNo = CalsaLin.MainClass.Program.XTerm.termNumberInteger;
+            int currentTermNo = CalsaLin.Program.XTerm.termNumberInteger;
             for (int i = 0; i < rds.Tables["dbArray"].Rows.Count; i++)
             {
                 // The senior phase maps the widest set of codes. Unlisted names pass through

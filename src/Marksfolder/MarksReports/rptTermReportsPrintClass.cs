@@ -1,4 +1,3 @@
-using CalsaLin.Marksfolder.ReportObjects;
 using System;
 using System.Data.SqlServerCe;
 using System.Windows;

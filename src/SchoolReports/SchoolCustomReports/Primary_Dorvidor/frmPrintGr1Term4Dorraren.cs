@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Data;
 using CalsaLin.MainClass;
-using CalsaLin.Data_Entry_Modules;
-using CalsaLin.ClassModules;
 
 using CalsaLin;
 

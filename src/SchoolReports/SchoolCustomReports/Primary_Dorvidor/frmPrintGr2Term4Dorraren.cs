@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
 using CalsaLin.MainClass;
-using CalsaLin.ReportList;
 using CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor;
 
 namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor

@@ -1,4 +1,3 @@
-using CalsaLin.DesignClasses;
 using CalsaLin.MainClass;
 using CalsaLin.Properties;
 using Microsoft.Reporting.WinForms;

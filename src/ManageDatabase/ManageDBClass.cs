@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Data.SqlServerCe;
+using CalsaLin.MainClass;
+
+namespace CalsaLin.ManageDatabase
+{
+    /// <summary>
+    /// Creates the program's three database files under Program.dbPath with their tables.
+    /// </summary>
+    class ManageDBClass
+    {
+        private String createPlanningWorkSchedule = "CREATE TABLE planning_WorkSchedule "
+        + "(    id_int                         int IDENTITY(1,1) PRIMARY KEY,"
+        + "    subject_id_int                 INTEGER,"
+        + "    subject_lang_int               INTEGER,"
+        + "    gradeNum_int                   INTEGER,"
+        + "    Date_str                       NVARCHAR(20),"
+        + "    Day                            INTEGER,"
+        + "    Month                          INTEGER,"
+        + "    Year                           INTEGER,"
+        + "    Ref_str                        NVARCHAR(50),"
+        + "    Topic_str                      NVARCHAR(200),"
+        + "    Content_str                    NTEXT,"
+        + "    Activities_str                 NTEXT,"
+        + "    Resources_str                  NTEXT,"
+        + "    NumberOfLessons_int            INTEGER,"
+        + "    PrepAdded                      TINYINT,"
+        + "    Planning_str                   NTEXT)";
+
+        /// <summary>
+        /// Creates every database whose file is missing.
+        /// </summary>
+        public bool createNecessaryDB()
+        {
+            bool result = true;
+            if (!File.Exists(Program.dbPath + Program.schoolDBName))
+                result &= createSchoolDB();
+            if (!File.Exists(Program.dbPath + Program.settingsDBName))
+                result &= createSettingsDB();
+            if (!File.Exists(Program.dbPath + Program.workScheduleDBName))
+                result &= createWorkscheduleDB();
+            return result;
+        }
+
+        /// <summary>
+        /// Creates the school database with its tables, the program settings of Program.school and
+        /// the four terms.
+        /// </summary>
+        public bool createSchoolDB()
+        {
+            if (!createFile(Program.schoolDBName) || !UserControlMod.initializeSchoolConnection())
+                return false;
+            new CreateSchoolDB().createNewMarksTables();
+            string[,] settings = {
+                { "SchoolName", Program.school.schoolName },
+                { "schoolType", Program.school.schoolType },
+                { "schoolPassword", "" },
+                { "autoTermChoice", "0" },
+                { "termLockNumber", "0" } };
+            for (int i = 0; i < settings.GetLength(0); i++)
+            {
+                if (!UserControlMod.executeDBCommand("INSERT INTO programSettings_table (setting_name, setting_value) VALUES (@p0, @p1)", "School", settings[i, 0], settings[i, 1] ?? ""))
+                    return false;
+            }
+            for (int term = 1; term <= 4; term++)
+            {
+                if (!UserControlMod.executeDBCommand("INSERT INTO listOfTerms_table (termName_str) VALUES (@p0)", "School", "Term " + term))
+                    return false;
+            }
+            return true;
+        }
+
+        public bool createSettingsDB()
+        {
+            if (!createFile(Program.settingsDBName) || !UserControlMod.initializeSettingsConnection())
+                return false;
+            return new CreateSettingsDB().createNewSettingsTables();
+        }
+
+        public bool createWorkscheduleDB()
+        {
+            if (!createFile(Program.workScheduleDBName))
+                return false;
+            return UserControlMod.executeDBCommand(createPlanningWorkSchedule, "WorkSchedule");
+        }
+
+        private bool createFile(string dbName)
+        {
+            try
+            {
+                Directory.CreateDirectory(Program.dbPath);
+                using (SqlCeEngine engine = new SqlCeEngine("Data Source=" + Program.dbPath + dbName))
+                {
+                    engine.CreateDatabase();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+    }
+}
