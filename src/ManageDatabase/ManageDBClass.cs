@@ -49,6 +49,7 @@ namespace CalsaLin.ManageDatabase
         /// </summary>
         public bool createSchoolDB()
         {
+            UserControlMod.closeSchoolConnection();
             if (!createFile(Program.schoolDBName) || !UserControlMod.initializeSchoolConnection())
                 return false;
             new CreateSchoolDB().createNewMarksTables();
@@ -73,6 +74,7 @@ namespace CalsaLin.ManageDatabase
 
         public bool createSettingsDB()
         {
+            UserControlMod.closeSettingsConnection();
             if (!createFile(Program.settingsDBName) || !UserControlMod.initializeSettingsConnection())
                 return false;
             return new CreateSettingsDB().createNewSettingsTables();
@@ -80,6 +82,7 @@ namespace CalsaLin.ManageDatabase
 
         public bool createWorkscheduleDB()
         {
+            UserControlMod.closeWorkScheduleConnection();
             if (!createFile(Program.workScheduleDBName))
                 return false;
             return UserControlMod.executeDBCommand(createPlanningWorkSchedule, "WorkSchedule");

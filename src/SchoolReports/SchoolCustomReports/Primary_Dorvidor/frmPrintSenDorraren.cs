@@ -14,7 +14,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
     /// commentN/commentN for the current term only. A subject keeps the same slot number in every
     /// term, so its marks line up in one row of the layout.
     /// </summary>
-    public class frmPrintSenDorraren : CalsaLin.frmPrintReportMaster
+    public class frmPrintSenDorraren : CalsaLin.SchoolReports.frmPrintReportMaster
     {
         /// <summary>
         /// Returns a bare layout file name with no directory part. Phase names are compared with
