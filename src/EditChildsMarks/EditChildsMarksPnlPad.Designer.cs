@@ -41,7 +41,7 @@ namespace CalsaLin.EditChildsMarks
         protected override void goLaunchWindow()
         {
             MainClass.ListClassChild theChild = (MainClass.ListClassChild)cmbChildName.SelectedItem;
-            frmMain.replaceScreen(new EditChildsMarks(5));
+            frmMain.replaceScreen(new EditChildsMarks(theChild.child_id_int));
         }
     }
 }

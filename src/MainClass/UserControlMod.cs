@@ -98,24 +98,23 @@ namespace CalsaLin.MainClass
         #region Queries
 
         /// <summary>
-        /// Fills ds.Tables[table] with the result, replacing what it held. True only when at least
-        /// one row was found; an error also sets fatalError.
+        /// Adds the rows found to ds.Tables[table], as a data adapter's Fill does, so a caller that
+        /// reuses the table clears it first. True only when this query found at least one row; an
+        /// error also sets fatalError. Values, if any, are the parameters @p0,
+        /// @p1 and so on.
         /// </summary>
-        public static bool queryDB(string sql, string table, ref DataSet ds, string db)
+        public static bool queryDB(string sql, string table, ref DataSet ds, string db, params object[] values)
         {
             fatalError = false;
             if (ds == null)
                 ds = new DataSet();
-            if (ds.Tables.Contains(table))
-                ds.Tables.Remove(table);
             try
             {
-                using (SqlCeCommand cmd = new SqlCeCommand(sql, connectionFor(db)))
+                using (SqlCeCommand cmd = command(sql, db, values))
                 using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(cmd))
                 {
-                    adapter.Fill(ds, table);
+                    return adapter.Fill(ds, table) > 0;
                 }
-                return ds.Tables[table].Rows.Count > 0;
             }
             catch (Exception)
             {

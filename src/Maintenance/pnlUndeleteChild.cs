@@ -47,6 +47,7 @@ namespace CalsaLin.Maintenance
                 // Only learners with child_status_int 0 are listed. A confirmed restore sets 2 in
                 // every related table.
                 string sql = "select child_id_int, child_surname_str, child_known_as_str, gradeNum_int, gradeName_str from child_table " + "where child_status_int = 0 and phase_int = " + Program.XPhase.phase_id + " order by child_surname_str, child_known_as_str";
+                childToUnDeleteDS.Clear();
                 if (MainClass.UserControlMod.queryDB(sql, "UnDeletedChild", ref childToUnDeleteDS, "School"))
                 {
                     setNameComboBox();

@@ -184,6 +184,7 @@ namespace CalsaLin.ManageDatabase
         + "    child_yearsInGrade_int        TINYINT,"
         + "    child_yearsInPhase_int        TINYINT,"
         + "    child_details_str             NTEXT,"
+        + "    child_disability_int          TINYINT,"
         + "    s1                            INTEGER,"
         + "    s2                            INTEGER,"
         + "    s3                            INTEGER,"

@@ -47,10 +47,10 @@ namespace CalsaLin.Tests
             Assert.Equal("Botha", ds.Tables["children"].Rows[0]["child_surname_str"]);
             Assert.Equal(2, Convert.ToInt32(UserControlMod.getSingleValueDB("SELECT MAX(child_id_int) FROM child_table", "School")));
 
-            // A second query into the same table replaces the rows it held.
+            // A second query into the same table adds its rows, as the class name lists read them.
             Assert.True(UserControlMod.queryDB("SELECT TOP 1 * FROM child_table ORDER BY child_id_int", "children", ref ds, "School"));
-            Assert.Equal("van Wyk", ds.Tables["children"].Rows[0]["child_surname_str"]);
-            Assert.Single(ds.Tables["children"].Rows);
+            Assert.Equal(3, ds.Tables["children"].Rows.Count);
+            Assert.Equal("van Wyk", ds.Tables["children"].Rows[2]["child_surname_str"]);
         }
 
         [Fact]
