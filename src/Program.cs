@@ -11,7 +11,7 @@ namespace CalsaLin
     /// class, term, subject, phase and mark book chosen on the launch panels, and the settings
     /// that DataAccessSettings loads from the School database.
     /// </summary>
-    static class Program
+    static partial class Program
     {
         // Problems found at start; an empty list lets the normal login run.
         public static List<ErrorClassInitialization> errorList = new List<ErrorClassInitialization>();
