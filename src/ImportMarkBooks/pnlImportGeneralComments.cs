@@ -96,17 +96,12 @@ namespace CalsaLin.ImportMarkBooks
 			for (int row = 0; row < dataGridView1.Rows.Count; row++) {
 				object childId = Convert.ToInt32(dataGridView1["ChildID", row].Value);
 				string comment = Convert.ToString(dataGridView1["Comment", row].Value);
-				if (!UserControlMod.executeDBCommand("UPDATE comment_bin_table SET finalMark1 = @p0 WHERE child_id_int = @p1 AND term_id_int = @p2", "School",
-				                                     comment, childId, Program.XTerm.termNumberInteger)) {
+				if (!UserControlMod.updateElseInsert("UPDATE comment_bin_table SET finalMark1 = @p0 WHERE child_id_int = @p1 AND term_id_int = @p2",
+				                                     "INSERT INTO comment_bin_table (child_id_int, gradeNum_int, gradeName_str, term_id_int, child_status_int, child_Language_int, finalMark1) " +
+				                                     "VALUES (@p1, @p3, @p4, @p2, 1, @p5, @p0)", "School",
+				                                     comment, childId, Program.XTerm.termNumberInteger, Program.XGrade.gradeNumberInteger,
+				                                     Program.XGrade.gradeNameString, Convert.ToInt32(dataGridView1["Language", row].Value))) {
 					break;
-				}
-				if (UserControlMod.rowsUpdated == 0) {
-					if (!UserControlMod.executeDBCommand("INSERT INTO comment_bin_table (child_id_int, gradeNum_int, gradeName_str, term_id_int, child_status_int, child_Language_int, finalMark1) " +
-					                                     "VALUES (@p0, @p1, @p2, @p3, 1, @p4, @p5)", "School",
-					                                     childId, Program.XGrade.gradeNumberInteger, Program.XGrade.gradeNameString, Program.XTerm.termNumberInteger,
-					                                     Convert.ToInt32(dataGridView1["Language", row].Value), comment)) {
-						break;
-					}
 				}
 				saved++;
 			}

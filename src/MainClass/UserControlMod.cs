@@ -172,15 +172,16 @@ namespace CalsaLin.MainClass
         }
 
         /// <summary>
-        /// Runs the update, and the insert when the update changed no row.
+        /// Runs the update, and the insert when the update changed no row. Values, if any, are the
+        /// parameters @p0, @p1 and so on of both statements.
         /// </summary>
-        public static bool updateElseInsert(string updateSql, string insertSql, string db)
+        public static bool updateElseInsert(string updateSql, string insertSql, string db, params object[] values)
         {
-            if (!executeDBCommand(updateSql, db))
+            if (!executeDBCommand(updateSql, db, values))
                 return false;
             if (rowsUpdated > 0)
                 return true;
-            return executeDBCommand(insertSql, db);
+            return executeDBCommand(insertSql, db, values);
         }
 
         /// <summary>

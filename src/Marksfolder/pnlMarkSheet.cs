@@ -87,13 +87,10 @@ namespace CalsaLin.Marksfolder
         /// </summary>
         private DataRow readBinRow(string table, string childId, string gradeName)
         {
-            object recordNumber = UserControlMod.getSingleValueDB("SELECT record_number FROM " + table +
-                    " WHERE child_id_int = @p0 AND gradeName_str = @p1 AND subject_id_int = @p2 AND subjectSpec_str = @p3 AND term_id_int = @p4",
-                    "School", Convert.ToInt32(childId), gradeName, Program.XSub.subjectNumberInteger, Program.subjectSpecialstr, Program.XTerm.termNumberInteger);
-            if (recordNumber == null)
-                return null;
             DataSet ds = new DataSet();
-            if (UserControlMod.queryDB("SELECT * FROM " + table + " WHERE record_number = " + Convert.ToInt32(recordNumber), "binRow", ref ds, "School"))
+            if (UserControlMod.queryDB("SELECT * FROM " + table +
+                    " WHERE child_id_int = @p0 AND gradeName_str = @p1 AND subject_id_int = @p2 AND subjectSpec_str = @p3 AND term_id_int = @p4",
+                    "binRow", ref ds, "School", Convert.ToInt32(childId), gradeName, Program.XSub.subjectNumberInteger, Program.subjectSpecialstr, Program.XTerm.termNumberInteger))
                 return ds.Tables["binRow"].Rows[0];
             return null;
         }
@@ -295,39 +292,29 @@ namespace CalsaLin.Marksfolder
             if (!int.TryParse(Convert.ToString(dataGridView1[Program.XBook.mbkFinalMarkLoc, row].Value), out finalMark))
                 finalMark = 0;
 
-            List<object> updateValues = new List<object>();
-            List<object> insertValues = new List<object> { childId, Program.XGrade.gradeNumberInteger, gradeName,
-                    Program.XSub.subjectNumberInteger, Program.subjectSpecialstr, Program.XTerm.termNumberInteger, 1, language };
+            // @p0 to @p4 find the row, @p5 to @p7 complete a new one, then the marks and the final mark.
+            List<object> values = new List<object> { childId, gradeName, Program.XSub.subjectNumberInteger, Program.subjectSpecialstr,
+                    Program.XTerm.termNumberInteger, Program.XGrade.gradeNumberInteger, 1, language };
             string setList = "";
-            string insertColumns = "child_id_int, gradeNum_int, gradeName_str, subject_id_int, subjectSpec_str, term_id_int, child_status_int, child_Language_int";
+            string insertColumns = "child_id_int, gradeName_str, subject_id_int, subjectSpec_str, term_id_int, gradeNum_int, child_status_int, child_Language_int";
             for (int col = 5; col < dataGridView1.ColumnCount && col - 4 <= 30; col++)
             {
-                object mark = dataGridView1[col, row].Value == null ? (object)DBNull.Value : Convert.ToString(dataGridView1[col, row].Value);
-                setList += "mark" + (col - 4) + " = @p" + updateValues.Count + ", ";
-                updateValues.Add(mark);
+                setList += "mark" + (col - 4) + " = @p" + values.Count + ", ";
                 insertColumns += ", mark" + (col - 4);
-                insertValues.Add(mark);
+                values.Add(dataGridView1[col, row].Value == null ? (object)DBNull.Value : Convert.ToString(dataGridView1[col, row].Value));
             }
-            setList += "finalMark1 = @p" + updateValues.Count;
-            updateValues.Add(finalMark);
+            setList += "finalMark1 = @p" + values.Count;
             insertColumns += ", finalMark1";
-            insertValues.Add(finalMark);
+            values.Add(finalMark);
 
-            int key = updateValues.Count;
-            updateValues.AddRange(new object[] { childId, gradeName, Program.XSub.subjectNumberInteger, Program.subjectSpecialstr, Program.XTerm.termNumberInteger });
-            string update = "UPDATE " + table + " SET " + setList + " WHERE child_id_int = @p" + key + " AND gradeName_str = @p" + (key + 1) +
-                    " AND subject_id_int = @p" + (key + 2) + " AND subjectSpec_str = @p" + (key + 3) + " AND term_id_int = @p" + (key + 4);
-
+            string update = "UPDATE " + table + " SET " + setList +
+                    " WHERE child_id_int = @p0 AND gradeName_str = @p1 AND subject_id_int = @p2 AND subjectSpec_str = @p3 AND term_id_int = @p4";
             string insertParameters = "@p0";
-            for (int i = 1; i < insertValues.Count; i++)
+            for (int i = 1; i < values.Count; i++)
                 insertParameters += ", @p" + i;
             string insert = "INSERT INTO " + table + " (" + insertColumns + ") VALUES (" + insertParameters + ")";
 
-            if (!UserControlMod.executeDBCommand(update, "School", updateValues.ToArray()))
-                return false;
-            if (UserControlMod.rowsUpdated > 0)
-                return true;
-            return UserControlMod.executeDBCommand(insert, "School", insertValues.ToArray());
+            return UserControlMod.updateElseInsert(update, insert, "School", values.ToArray());
         }
 
         /// <summary>

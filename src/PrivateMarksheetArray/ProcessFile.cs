@@ -96,13 +96,7 @@ namespace CalsaLin.PrivateMarksheetArray {
             string insertCmd = "INSERT INTO " + table + " (child_id_int, gradeNum_int, gradeName_str, subject_id_int, subjectSpec_str, term_id_int, child_status_int, child_Language_int, " + markColumns + "finalMark1) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, " + markValues + "@p" + last + ")";
 
-            if (!UserControlMod.executeDBCommand(updateCmd, "School", parameters)) {
-                return false;
-            }
-            if (UserControlMod.rowsUpdated > 0) {
-                return true;
-            }
-            return UserControlMod.executeDBCommand(insertCmd, "School", parameters);
+            return UserControlMod.updateElseInsert(updateCmd, insertCmd, "School", parameters);
         }
     }
 }
