@@ -9,8 +9,9 @@ namespace CalsaLin.ChangeOverNewYear
 {
     /// <summary>
     /// After the change-over to a new year, moves the children of one class into their class for
-    /// the new year: the children ticked in the grid get the grade number, postfix and name of the
-    /// class chosen in the "To" list, written into child_table.
+    /// the new year: the children ticked in the grid get the grade number, postfix, name and phase
+    /// of the class chosen in the "To" list, written into child_table (the grade also into their
+    /// marks and comments, through ListClassChild.changeChildGradeDB).
     /// </summary>
     public class AllocateNewYearClasses : UserControl
     {
@@ -226,8 +227,8 @@ namespace CalsaLin.ChangeOverNewYear
             {
                 if (row["Move"] is bool && (bool)row["Move"])
                 {
-                    if (UserControlMod.executeDBCommand("UPDATE child_table SET gradeNum_int = @p0, gradePostfix_str = @p1, gradeName_str = @p2 WHERE child_id_int = @p3",
-                        "School", newGrade.gradeNumberInteger, newGrade.gradePostfix_str, newGrade.gradeNameString, row["child_id_int"]))
+                    if (new ListClassChild().changeChildGradeDB(newGrade.gradeNumberInteger, newGrade.gradeNameString, newGrade.gradePostfix_str,
+                        Convert.ToInt32(row["child_id_int"])))
                     {
                         moved++;
                     }

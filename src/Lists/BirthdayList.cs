@@ -127,7 +127,7 @@ namespace CalsaLin.Lists
             // Surname
             // 
             this.Surname.HeaderText = "Surname";
-            this.Surname.Name = "Surname";
+            this.Surname.Name = "surname";
             // 
             // knownAs
             // 

@@ -44,8 +44,8 @@ namespace CalsaLin.ManageDatabase
         }
 
         /// <summary>
-        /// Creates the school database with its tables, the program settings of Program.school and
-        /// the four terms.
+        /// Creates the school database with its tables, the program settings of Program.school, the
+        /// school's default mark book and the four terms.
         /// </summary>
         public bool createSchoolDB()
         {
@@ -64,6 +64,13 @@ namespace CalsaLin.ManageDatabase
                 if (!UserControlMod.executeDBCommand("INSERT INTO programSettings_table (setting_name, setting_value) VALUES (@p0, @p1)", "School", settings[i, 0], settings[i, 1] ?? ""))
                     return false;
             }
+            // The school's default mark book, stored under the school type as ListClassMarkBook's
+            // fillDefaultBook looks for it: two tasks, a test, their totals, adjust and final.
+            if (!UserControlMod.executeDBCommand("INSERT INTO markBookSettingsTable (gradeNum_int, subject_id_int, gradeLang_int, term_id_int, mbkName, mbkColumnNames, "
+                + "mbkCassStartSubTot, mbkCassEndSubTot, mbkTestStartSubTot, mbkTestEndSubTot, mbkCassTotLoc, mbkTestTotLoc, markBookAdjustMarkLoc, markBookFinalMarkLoc) "
+                + "VALUES (0, 0, 0, 0, @p0, @p1, '5', '7', '8', '9', '10', '11', '12', '13')", "School", Program.school.schoolType ?? "",
+                "ChildID,Language,No,Name,Class,Task 1,Task 2,Sub Total,Test,Sub Total,Cass,Tests,Adjust,Final"))
+                return false;
             for (int term = 1; term <= 4; term++)
             {
                 if (!UserControlMod.executeDBCommand("INSERT INTO listOfTerms_table (termName_str) VALUES (@p0)", "School", "Term " + term))

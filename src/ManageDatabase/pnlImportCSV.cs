@@ -159,7 +159,7 @@ namespace CalsaLin.ManageDatabase
 			lblTxtComments.ForeColor = Color.Green;
 			lblTxtComments.Text = saved + " children in " + classes.Count + " classes have been saved." + Environment.NewLine +
 			                      (skipped > 0 ? skipped + " lines of the file could not be read and were left out." + Environment.NewLine : "") +
-			                      "Click Close to start working.";
+			                      (_setupRoute ? "Click Close, then start the program again to log in." : "Click Close to start working.");
 			btnImport.Enabled = false;
 			btnChooseFile.Enabled = false;
 			return true;
@@ -191,12 +191,12 @@ namespace CalsaLin.ManageDatabase
 		}
 
 		/// <summary>
-		/// Leaving the first run's setup before anything was saved closes the program, as there is
-		/// no database to work on.
+		/// The first run's setup closes the program, as the pre-installed setup does: before anything
+		/// was saved there is no database to work on, after it the program starts again to log in.
 		/// </summary>
 		private void btnClose_Click(object sender, EventArgs e)
 		{
-			if (_setupRoute && !_saved)
+			if (_setupRoute)
 				Application.Exit();
 			else
 				frmMain.returnPanel();

@@ -121,7 +121,7 @@ namespace CalsaLin.ManageDatabase
 			_saved = true;
 			lblTxtComments.ForeColor = Color.Green;
 			lblTxtComments.Text = saved + " children in " + classes.Count + " classes have been saved." + Environment.NewLine +
-			                      "Click Add another class to type in more, or Close to start working.";
+			                      "Click Add another class to type in more, or Close to " + (_setupRoute ? "end the setup and start the program again to log in." : "start working.");
 			btnSave.Enabled = false;
 			btnPaste.Enabled = false;
 			btnAddClass.Visible = true;
@@ -217,12 +217,12 @@ namespace CalsaLin.ManageDatabase
 		}
 
 		/// <summary>
-		/// Leaving the first run's setup before anything was saved closes the program, as there is
-		/// no database to work on.
+		/// The first run's setup closes the program: before anything was saved there is no database
+		/// to work on, after it the program starts again to log in.
 		/// </summary>
 		private void btnClose_Click(object sender, EventArgs e)
 		{
-			if (_setupRoute && !_second && !_saved)
+			if (_setupRoute)
 				Application.Exit();
 			else
 				frmMain.returnPanel();

@@ -551,7 +551,10 @@ namespace CalsaLin.ModifySchoolSubject
         private int findMaxSubjectID()
         {
             Object obj1 = UserControlMod.getSingleValueDB("SELECT MAX(subject_id_int) AS maxIDval FROM listOfSubjects_table","School");
-            if (obj1 == DBNull.Value || obj1 == null)
+            // MAX over an empty table is DBNull: no subject yet, so the first one gets id 1.
+            if (obj1 == DBNull.Value)
+                return 0;
+            if (obj1 == null)
                 return -1;
             else
                 return Convert.ToInt32(obj1);
@@ -599,8 +602,8 @@ namespace CalsaLin.ModifySchoolSubject
         {
             int maxSubjectId = findMaxSubjectID();
 
-            // findMaxSubjectID gives -1 when the table has no rows or the query returns nothing.
-            // The add is then dropped without a message.
+            // findMaxSubjectID gives -1 when the query returns nothing. The add is then dropped
+            // without a message.
             if (maxSubjectId <= -1)
                 return;
 

@@ -105,6 +105,20 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
+        public void ASubjectWithoutItsOwnBookOpensWithTheSchoolsDefaultBook()
+        {
+            Program.XSub = new ListClassSubject(1, 1, 6, 0, "Mathematics", "Wiskunde", "", 0, 75, 25);
+            using (Form host = new Form())
+            {
+                DataGridView grid = openSheet(host).dataGridView;
+                Assert.Equal(14, grid.ColumnCount);
+                Assert.Equal("Task 1", grid.Columns[task1].HeaderText);
+                Assert.Equal("Final", grid.Columns[finalMark].HeaderText);
+                Assert.Equal(3, grid.RowCount);
+            }
+        }
+
+        [Fact]
         public void ALockedTermRefusesToSave()
         {
             Program.termLockNumber = 2;
