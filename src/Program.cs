@@ -41,7 +41,7 @@ namespace CalsaLin
         public static ListClassTerm XTerm = new ListClassTerm();
         public static ListClassSubject XSub = new ListClassSubject();
         public static ListClassPhase XPhase = new ListClassPhase();
-        public static ListClassMarkBook XBook;
+        public static ListClassMarkBook XBook = new ListClassMarkBook();
 
         public static List<ListClassSubject> subjectListArray = new List<ListClassSubject>();
         public static List<ListClassGrade> gradeListArray = new List<ListClassGrade>();

@@ -80,7 +80,7 @@ namespace CalsaLin.Ana
         public bool goComputeAll(ref DataGridView dgv)
         {
 
-            string siiMax = Convert.ToString(dgv["literacyMark", 0].Value);
+            string siiMax = Convert.ToString(dgv["LiteracyMark", 0].Value);
             string ciiMax = Convert.ToString(dgv["NumeracyMark", 0].Value);
 
             Decimal siMax = 0.0M;
@@ -140,7 +140,7 @@ namespace CalsaLin.Ana
 
         public bool goComputeRow(ref DataGridView dgv, int rowNumber)
         {
-            string siiMax = Convert.ToString(dgv["literacyMark", 0].Value);
+            string siiMax = Convert.ToString(dgv["LiteracyMark", 0].Value);
             string ciiMax = Convert.ToString(dgv["NumeracyMark", 0].Value);
 
 

@@ -121,7 +121,7 @@ namespace CalsaLin.ManageDatabase
 			_saved = true;
 			lblTxtComments.ForeColor = Color.Green;
 			lblTxtComments.Text = saved + " children in " + classes.Count + " classes have been saved." + Environment.NewLine +
-			                      "Click Add another class to type in more, or Close to " + (_setupRoute ? "end the setup and start the program again to log in." : "start working.");
+			                      "Click Add another class to type in more, or Close to " + (_setupRoute ? "end the setup;" + Environment.NewLine + "then start the program again to log in." : "start working.");
 			btnSave.Enabled = false;
 			btnPaste.Enabled = false;
 			btnAddClass.Visible = true;

@@ -247,7 +247,7 @@ namespace CalsaLin.TermPlanner
             dgvSchedule.Rows.Add();
             dgvSchedule.Rows[indexCounter].DefaultCellStyle.BackColor = Color.LightBlue;
             dgvSchedule.Rows[indexCounter].DefaultCellStyle.Font = weekFont;
-            dgvSchedule["weekCol", indexCounter].Value = "Week " + counter;
+            dgvSchedule["weekcol", indexCounter].Value = "Week " + counter;
 
             #region For Loop
 
@@ -263,7 +263,7 @@ namespace CalsaLin.TermPlanner
                         dgvSchedule.Rows.Add();
                         dgvSchedule.Rows[indexCounter].DefaultCellStyle.BackColor = Color.LightBlue;
                         dgvSchedule.Rows[indexCounter].DefaultCellStyle.Font = weekFont;
-                        dgvSchedule["weekCol", indexCounter].Value = "Week " + counter + Environment.NewLine + "Holiday : Saturday";
+                        dgvSchedule["weekcol", indexCounter].Value = "Week " + counter + Environment.NewLine + "Holiday : Saturday";
                         dgvSchedule["dateCol", indexCounter].Value = dt.ToString("d");
                         dgvSchedule["Topic", indexCounter].Value = hol.getHolidayName;
 
@@ -275,7 +275,7 @@ namespace CalsaLin.TermPlanner
                         dgvSchedule.Rows.Add();
                         dgvSchedule.Rows[indexCounter].DefaultCellStyle.BackColor = Color.LightBlue;
                         dgvSchedule.Rows[indexCounter].DefaultCellStyle.Font = weekFont;
-                        dgvSchedule["weekCol", indexCounter].Value = "Holiday : Sunday";
+                        dgvSchedule["weekcol", indexCounter].Value = "Holiday : Sunday";
                         dgvSchedule["dateCol", indexCounter].Value = dt.ToString("d");
                         dgvSchedule["Topic", indexCounter].Value = hol.getHolidayName;
 
@@ -286,7 +286,7 @@ namespace CalsaLin.TermPlanner
                     {
                         dgvSchedule.Rows.Add();
 
-                        dgvSchedule["weekCol", indexCounter].Value = "Holiday : " + dt.ToString("dddd");
+                        dgvSchedule["weekcol", indexCounter].Value = "Holiday : " + dt.ToString("dddd");
                         dgvSchedule["dateCol", indexCounter].Value = dt.ToString("d");
                         dgvSchedule["Topic", indexCounter].Value = hol.getHolidayName;
 
@@ -301,7 +301,7 @@ namespace CalsaLin.TermPlanner
                         dgvSchedule.Rows.Add();
                         dgvSchedule.Rows[indexCounter].DefaultCellStyle.BackColor = Color.LightBlue;
                         dgvSchedule.Rows[indexCounter].DefaultCellStyle.Font = weekFont;
-                        dgvSchedule["weekCol", indexCounter].Value = "Week " + counter;
+                        dgvSchedule["weekcol", indexCounter].Value = "Week " + counter;
 
                         counter++;
                         indexCounter++;
@@ -325,7 +325,7 @@ namespace CalsaLin.TermPlanner
                         dgvSchedule["day", indexCounter].Value = Convert.ToString(dt.Day);
                         dgvSchedule["month", indexCounter].Value = Convert.ToString(dt.Month);
                         dgvSchedule["year", indexCounter].Value = Convert.ToString(dt.Year);
-                        dgvSchedule["weekCol", indexCounter].Value = "   " + dt.ToString("dddd");
+                        dgvSchedule["weekcol", indexCounter].Value = "   " + dt.ToString("dddd");
                         dgvSchedule["dateCol", indexCounter].Value = dt.ToString("d");
 
                         indexCounter++;
@@ -519,7 +519,7 @@ namespace CalsaLin.TermPlanner
                         #region Loop construct
                         if (startrow >= 0 && startrow < rowCount)
                         {
-                            topic = Convert.ToString(dgvSchedule["topic", startrow].Value);
+                            topic = Convert.ToString(dgvSchedule["Topic", startrow].Value);
                             if (!string.IsNullOrEmpty(topic))
                             {
                                 weeklyPlanning = weeklyPlanning + "Monday : " + Environment.NewLine + topic + Environment.NewLine;
@@ -556,7 +556,7 @@ namespace CalsaLin.TermPlanner
 
                         if (startrow >= 0 && startrow < rowCount)
                         {
-                            topic = Convert.ToString(dgvSchedule["topic", startrow].Value);
+                            topic = Convert.ToString(dgvSchedule["Topic", startrow].Value);
                             if (!string.IsNullOrEmpty(topic))
                             {
                                 weeklyPlanning = weeklyPlanning + "Tuesday : " + Environment.NewLine + topic + Environment.NewLine;
@@ -591,7 +591,7 @@ namespace CalsaLin.TermPlanner
 
                         if (startrow >= 0 && startrow < rowCount)
                         {
-                            topic = Convert.ToString(dgvSchedule["topic", startrow].Value);
+                            topic = Convert.ToString(dgvSchedule["Topic", startrow].Value);
                             if (!string.IsNullOrEmpty(topic))
                             {
                                 weeklyPlanning = weeklyPlanning + "Wednesday : " + Environment.NewLine + topic + Environment.NewLine;
@@ -626,7 +626,7 @@ namespace CalsaLin.TermPlanner
 
                         if (startrow >= 0 && startrow < rowCount)
                         {
-                            topic = Convert.ToString(dgvSchedule["topic", startrow].Value);
+                            topic = Convert.ToString(dgvSchedule["Topic", startrow].Value);
                             if (!string.IsNullOrEmpty(topic))
                             {
                                 weeklyPlanning = weeklyPlanning + "Thursday : " + Environment.NewLine + topic + Environment.NewLine;
@@ -662,7 +662,7 @@ namespace CalsaLin.TermPlanner
 
                         if (startrow >= 0 && startrow < rowCount)
                         {
-                            topic = Convert.ToString(dgvSchedule["topic", startrow].Value);
+                            topic = Convert.ToString(dgvSchedule["Topic", startrow].Value);
                             if (!string.IsNullOrEmpty(topic))
                             {
                                 weeklyPlanning = weeklyPlanning + "Friday : " + Environment.NewLine + topic + Environment.NewLine;
