@@ -336,6 +336,9 @@ namespace CalsaLin.BuildNewClassList
         private void countBoysAndGirls(Int32 tabControlIndex)
         {
             DataGridView liveOne = (DataGridView)tabControl1.TabPages[tabControlIndex].Controls["DGV" + tabControlIndex];
+            // The placeholder tab shown when there is no next grade holds no grid.
+            if (liveOne == null)
+                return;
             int totalBoysCount = 0;
             int totalGirlsCount = 0;
             double totalYear = 0;

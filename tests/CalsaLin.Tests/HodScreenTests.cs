@@ -1,0 +1,297 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CalsaLin.CMM;
+using CalsaLin.LandaTra;
+using CalsaLin.MainClass;
+using CalsaLin.PrintBlueFiles;
+using CalsaLin.PromotionSchedule;
+using CalsaLin.SchoolReports;
+using CalsaLin.SchoolReports.SchoolCustomReports.Special_Valnetro;
+using CalsaLin.SummaryStatistics;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace CalsaLin.Tests
+{
+    /// <summary>
+    /// The Hod menu, each item opened through frmMain's own menu handler: the launch pad's term and
+    /// class are chosen and Open pressed; a report form it opens modally is read and closed.
+    /// </summary>
+    public class HodScreenTests : IDisposable
+    {
+        private static frmMain main;
+        private readonly Form host = new Form { Width = 900, Height = 600 };
+        private readonly Panel panel;
+
+        public HodScreenTests()
+        {
+            TestDatabase.Create();
+            // frmMain is never shown (its Load runs the login); its screen panel is put on a shown
+            // form instead, so the screens load and their controls are visible as in the program.
+            if (main == null)
+                main = new frmMain();
+            panel = (Panel)typeof(frmMain).GetField("mainPanel", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            host.Controls.Add(panel);
+            host.Show();
+            Program.termListArray = new List<ListClassTerm> { new ListClassTerm(1, "Term 1"), new ListClassTerm(2, "Term 2"), new ListClassTerm(6, "Promotion Mark") };
+            Program.gradeListArray = new List<ListClassGrade> { new ListClassGrade(5, "A", 0, "5A"), new ListClassGrade(6, "A", 0, "6A"), new ListClassGrade(7, "A", 0, "7A"),
+                new ListClassGrade(7, "B", 0, "7B"), new ListClassGrade(8, "A", 0, "8A"), new ListClassGrade(9, "A", 0, "9A"), new ListClassGrade(10, "A", 0, "10A") };
+            Program.subjectListArray = new List<ListClassSubject> { new ListClassSubject(1, 6, 0, "First Language", "Eerste Taal", "", 1, 0, 0),
+                new ListClassSubject(4, 6, 0, "Maths", "Wiskunde", "", 2, 0, 0) };
+            Program.tempTermListInt = 0;
+            Program.tempGradeListInt = 0;
+            Program.cmbTermPartInt = 0;
+            Program.XTerm = Program.termListArray[0];
+        }
+
+        public void Dispose()
+        {
+            // Closing the host would dispose the panel that frmMain keeps.
+            host.Controls.Remove(panel);
+            host.Close();
+        }
+
+        private static int addChild(int gradeNo, string className, string surname, string gender)
+        {
+            Assert.True(UserControlMod.executeDBCommand("INSERT INTO child_table (gradeNum_int, gradePostfix_str, gradeName_str, phase_int, child_status_int, child_Language_int, "
+                + "child_surname_str, child_known_as_str, child_gender_str, child_birthDate_str) VALUES (@p0, 'A', @p1, 2, 1, 0, @p2, 'Jo', @p3, '2011/04/09')",
+                "School", gradeNo, className, surname, gender));
+            return Convert.ToInt32(UserControlMod.getSingleValueDB("SELECT MAX(child_id_int) FROM child_table", "School"));
+        }
+
+        private static void addMarks(string table, int child, int gradeNo, int term, int s1, int s4)
+        {
+            Assert.True(UserControlMod.executeDBCommand("INSERT INTO " + table + " (child_id_int, gradeNum_int, gradeName_str, term_id_int, child_status_int, child_Language_int, s1, s2, s3, s4, finalMark1) "
+                + "VALUES (@p0, @p1, 'x', @p2, 1, 0, @p3, @p3, @p3, @p4, @p4)", "School", child, gradeNo, term, s1, s4));
+        }
+
+        /// <summary>Runs a Hod menu item as the menu does and returns the screen frmMain shows.</summary>
+        private static UserControl menu(string handler)
+        {
+            typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+            return currentScreen();
+        }
+
+        private static UserControl currentScreen()
+        {
+            return (UserControl)typeof(frmMain).GetField("currentControl", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        private static T field<T>(object screen, string name)
+        {
+            for (Type t = screen.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null)
+                    return (T)f.GetValue(screen);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Chooses the term and class on the pad and presses its Open button.</summary>
+        private static void open(UserControl pad, string className, int term = 0)
+        {
+            field<ComboBox>(pad, "cmbTerm").SelectedIndex = term;
+            field<ComboBox>(pad, "cmbGrade").SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == className);
+            field<Button>(pad, "btnOpen").PerformClick();
+        }
+
+        /// <summary>Runs open and returns the form of type T it showed modally, closed again.</summary>
+        private static T modal<T>(Action open) where T : Form
+        {
+            T shown = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (shown == null)
+                    return;
+                timer.Stop();
+                shown.Close();
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+            Assert.NotNull(shown);
+            return shown;
+        }
+
+        private static List<T> rows<T>(Form form)
+        {
+            ReportDataSource source = form.Controls.OfType<ReportViewer>().Single().LocalReport.DataSources.Single();
+            return ((IEnumerable)((BindingSource)source.Value).DataSource).Cast<T>().ToList();
+        }
+
+        [Fact]
+        public void MarkSchedulesOfAFetClassOpenTheFetSchedule()
+        {
+            addMarks("finalMark_bin_table", addChild(10, "10A", "Smit", "M"), 10, 1, 61, 64);
+            UserControl pad = menu("markSchedulesToolStripMenuItem_Click");
+            var form = modal<frmPrintDepartmentScheduleFet>(() => open(pad, "10A"));
+            Assert.Equal("Smit Jo", rows<DepartmentScheduleClass>(form).Single().fullName);
+        }
+
+        [Fact]
+        public void PrintDepartmentSchedulesOfASeniorClassOpenTheSeniorScheduleOfTheTermChosen()
+        {
+            int smit = addChild(8, "8A", "Smit", "M");
+            addMarks("finalMark_bin_table", smit, 8, 2, 61, 64);
+            addMarks("finalMark_bin_table", addChild(8, "8A", "Adams", "F"), 8, 1, 50, 50);
+            UserControl pad = menu("printDepartmentSchedulesToolStripMenuItem_Click");
+            var form = modal<frmPrintDepartmentScheduleSenior>(() => open(pad, "8A", 1));
+            Assert.Equal(new[] { "Smit Jo" }, rows<DepartmentScheduleClass>(form).Select(r => r.fullName));
+        }
+
+        [Fact]
+        public void Grade9SheetOfASpecialSchoolHoldsEveryGrade9Class()
+        {
+            Program.school.schoolType = "Special";
+            addMarks("finalMark_bin_table", addChild(9, "9A", "Smit", "M"), 9, 1, 61, 64);
+            addMarks("finalMark_bin_table", addChild(9, "9B", "Adams", "F"), 9, 1, 50, 50);
+            addMarks("finalMark_bin_table", addChild(8, "8A", "Botha", "F"), 8, 1, 50, 50);
+            UserControl pad = menu("grade9SBAAndExamSheetToolStripMenuItem_Click");
+            var form = modal<frmPrintDepartmentScheduleSenior>(() => open(pad, "9A"));
+            Assert.Equal(new[] { "Adams Jo", "Smit Jo" }, rows<DepartmentScheduleClass>(form).Select(r => r.fullName));
+        }
+
+        [Fact]
+        public void ChildrenInNeedOfSupportOfTheWholeGradeAreThoseWhoDidNotPass()
+        {
+            // Nothing in the program creates promotion_table, which the list reads.
+            Assert.True(UserControlMod.executeDBCommand("CREATE TABLE promotion_table (child_id_int INTEGER, term_id_int INTEGER, pass INTEGER)", "School"));
+            string pass = "INSERT INTO promotion_table (child_id_int, term_id_int, pass) VALUES (@p0, 1, @p1)";
+            UserControlMod.executeDBCommand(pass, "School", addChild(6, "6A", "Botha", "F"), 0);
+            UserControlMod.executeDBCommand(pass, "School", addChild(6, "6A", "Adams", "F"), 1);
+            UserControlMod.executeDBCommand(pass, "School", addChild(6, "6B", "Cloete", "M"), 0);
+            UserControlMod.executeDBCommand(pass, "School", addChild(5, "5A", "Dlamini", "M"), 0);
+            UserControl pad = menu("childrenInNeedOfSupportToolStripMenuItem1_Click");
+            field<CheckBox>(pad, "chkboxShowAllClasses").Checked = true;
+            open(pad, "6A");
+            DataGridView grid = field<DataGridView>(currentScreen(), "dgvDisability");
+            Assert.Equal(new[] { "Botha", "Cloete" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["child_surname_str"].Value));
+        }
+
+        [Fact]
+        public void SubjectAveragesShowEveryGradeOfThePhaseWithTheTermsAverages()
+        {
+            string mark = "INSERT INTO {0} (child_id_int, gradeNum_int, gradeName_str, subject_id_int, subjectSpec_str, term_id_int, child_status_int, child_Language_int, mark1, mark3) "
+                + "VALUES (1, 5, '5A', 4, '0', 1, 1, 0, @p0, @p1)";
+            UserControlMod.executeDBCommand(string.Format(mark, "mark_bin_table"), "School", "30", "5");
+            UserControlMod.executeDBCommand(string.Format(mark, "mark_bin_table"), "School", "40", "A");
+            UserControlMod.executeDBCommand(string.Format(mark, "maxMark_bin_table"), "School", "50", "7");
+            open(menu("subjectAveragesByGradeToolStripMenuItem_Click"), "5A");
+            cmmPage page = (cmmPage)currentScreen();
+            Assert.Equal(new[] { "Grade 4", "Grade 5", "Grade 6" }, page.TabControl1.TabPages.Cast<TabPage>().Select(t => t.Text));
+            DataGridView grade5 = (DataGridView)page.TabControl1.TabPages[1].Controls["DGV1"];
+            // Maths: 70 of 2 x 50 is 70%; a maximum of 7 is a code, averaged as it stands, and a
+            // mark that is not a number is left out.
+            Assert.Equal(new object[] { "Maths", "70", "5" }, new[] { grade5[0, 1].Value, grade5[1, 1].Value, grade5[2, 1].Value });
+            Assert.Equal("", grade5[1, 0].Value);
+        }
+
+        [Fact]
+        public void SummaryStatisticsOfferTheGradesOfTheChosenClasssPhase()
+        {
+            UserControl pad = menu("departmentSummaryStatisticsToolStripMenuItem_Click");
+            frmChooseAnalysisPrint chooser = modal<frmChooseAnalysisPrint>(() => open(pad, "8A"));
+            Func<string, Control> find = name => chooser.Controls.Find(name, true).Single();
+            Assert.True(find("gbSeniorPhase").Enabled);
+            Assert.False(find("gbInterPhase").Enabled || find("gbJuniorPhase").Enabled || find("gbFetPhase").Enabled);
+            Assert.True(((RadioButton)find("rbGrade7")).Checked);
+        }
+
+        [Fact]
+        public void TeachersControlCountsTheMarksEnteredPerClassAndSubject()
+        {
+            Program.XTerm = Program.termListArray[1];
+            string mark = "INSERT INTO mark_bin_table (child_id_int, gradeNum_int, gradeName_str, subject_id_int, subjectSpec_str, term_id_int, child_status_int, child_Language_int, mark1) "
+                + "VALUES (1, 7, @p0, @p1, '0', @p2, 1, 0, @p3)";
+            UserControlMod.executeDBCommand(mark, "School", "7A", 4, 2, "30");
+            UserControlMod.executeDBCommand(mark, "School", "7A", 4, 2, "41");
+            UserControlMod.executeDBCommand(mark, "School", "7A", 4, 2, "");
+            UserControlMod.executeDBCommand(mark, "School", "7A", 4, 1, "50");
+            UserControlMod.executeDBCommand(mark, "School", "7B", 1, 2, "50");
+            DataGridView grid = field<DataGridView>(menu("controlTeachersInputToolStripMenuItem_Click"), "dgvControl");
+            DataGridViewRow a = grid.Rows[2], b = grid.Rows[3];
+            Assert.Equal(new object[] { "7A", "", "2" }, new[] { a.Cells[0].FormattedValue, a.Cells[1].FormattedValue, a.Cells[2].FormattedValue });
+            Assert.Equal(new object[] { "7B", "1", "" }, new[] { b.Cells[0].FormattedValue, b.Cells[1].FormattedValue, b.Cells[2].FormattedValue });
+            Assert.Equal("Maths / Wiskunde", grid.Columns[2].HeaderText);
+        }
+
+        [Fact]
+        public void NewClassListsDealTheGradesChildrenToTheNextGradesClasses()
+        {
+            addMarks("yearMark_bin_table", addChild(6, "6A", "Botha", "F"), 6, 5, 0, 80);
+            addMarks("yearMark_bin_table", addChild(6, "6B", "Adams", "F"), 6, 5, 0, 60);
+            addMarks("yearMark_bin_table", addChild(6, "6A", "Cloete", "M"), 6, 5, 0, 70);
+            open(menu("buildNewClassListForNextYearToolStripMenuItem1_Click"), "6A");
+            UserControl screen = currentScreen();
+            TabControl tabs = field<TabControl>(screen, "tabControl1");
+            Func<int, string[]> names = i => ((DataGridView)tabs.TabPages[i].Controls["DGV" + i]).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+            // Girls first, each by year mark from the top, dealt in turn to 7A and 7B.
+            Assert.Equal(new[] { "Grade 7A", "Grade 7B" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            Assert.Equal(new[] { "Botha Jo", "Cloete Jo" }, names(0));
+            Assert.Equal(new[] { "Adams Jo" }, names(1));
+            Assert.Equal("The class average is 75%", field<Label>(screen, "lblAverage").Text);
+        }
+
+        [Fact]
+        public void NewClassListsWithoutYearMarksAskForTheYearMarkFirst()
+        {
+            addChild(6, "6A", "Botha", "F");
+            open(menu("buildNewClassListForNextYearToolStripMenuItem1_Click"), "6A");
+            UserControl screen = currentScreen();
+            Assert.False(field<TabControl>(screen, "tabControl1").Visible);
+            Assert.StartsWith("You must please compute the year mark", screen.Controls["lbl"].Text);
+        }
+
+        [Fact]
+        public void NewClassListsForTheLastGradeShowThatThereIsNoNextGrade()
+        {
+            open(menu("buildNewClassListForNextYearToolStripMenuItem1_Click"), "10A");
+            TabControl tabs = field<TabControl>(currentScreen(), "tabControl1");
+            Assert.False(tabs.Enabled);
+            Assert.Equal("Grade 11", tabs.TabPages.Cast<TabPage>().Single().Text);
+        }
+
+        [Fact]
+        public void PrintReportsForValnetroOpenItsReportWithTheClasssChildren()
+        {
+            TestDatabase.Create("Valnetro School", "Special");
+            string folder = Path.Combine(Program.appDataPath, "config", "users");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "rptElpAll.rdlc"), "");
+            addMarks("finalMark_bin_table", addChild(10, "10A", "Smit", "M"), 10, 1, 61, 64);
+            addChild(10, "10B", "Adams", "F");
+            UserControl pad = menu("printReportsToolStripMenuItem_Click");
+            var form = modal<frmPrintElpAll>(() => open(pad, "10A"));
+            printClassSchoolReport card = rows<printClassSchoolReport>(form).Single();
+            Assert.Equal("Smit", card.childSurname);
+            Assert.Equal("Grade : 10A", card.rptGrade);
+        }
+
+        [Fact]
+        public void MasterSheetsOpenTheFullScheduleOfTheClass()
+        {
+            addMarks("finalMark_bin_table", addChild(5, "5A", "Smit", "M"), 5, 1, 61, 64);
+            UserControl pad = menu("masterSheetsToolStripMenuItem_Click");
+            var form = modal<frmPrintLandaTraCenters>(() => open(pad, "5A"));
+            Assert.Equal(new[] { "61", "64" }, rows<printClassLandaTraReportCenters>(form).Select(r => new[] { r.t1m1, r.t1m2 }).Single());
+        }
+
+        [Fact]
+        public void BlueFilesOpenWithTheClasssChildren()
+        {
+            addMarks("finalMark_bin_table", addChild(5, "5A", "Smit", "M"), 5, 1, 61, 64);
+            addChild(5, "5B", "Adams", "F");
+            UserControl pad = menu("printBlueFilesToolStripMenuItem_Click");
+            var form = modal<frmPrintBlueFiles>(() => open(pad, "5A"));
+            Assert.Equal(new[] { "Smit" }, rows<printClassBlueFiles>(form).Select(r => r.childSurname));
+        }
+    }
+}
