@@ -78,6 +78,9 @@ namespace CalsaLin.Maintenance
             }
 
             cmbChildName.DataSource = nameList;
+            // No name starts chosen, so picking any name, even the only one, opens the confirm
+            // panel.
+            cmbChildName.SelectedIndex = -1;
 
             lblChildName.Visible = true;
             cmbChildName.Visible = true;

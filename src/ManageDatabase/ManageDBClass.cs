@@ -53,6 +53,9 @@ namespace CalsaLin.ManageDatabase
             if (!createFile(Program.schoolDBName) || !UserControlMod.initializeSchoolConnection())
                 return false;
             new CreateSchoolDB().createNewMarksTables();
+            // Whether a child passed a term, read by Non achievers and the support mark sheets.
+            if (!UserControlMod.executeDBCommand("CREATE TABLE promotion_table (child_id_int INTEGER, term_id_int INTEGER, pass INTEGER)", "School"))
+                return false;
             string[,] settings = {
                 { "SchoolName", Program.school.schoolName },
                 { "schoolType", Program.school.schoolType },

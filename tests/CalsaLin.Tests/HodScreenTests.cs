@@ -162,8 +162,6 @@ namespace CalsaLin.Tests
         [Fact]
         public void ChildrenInNeedOfSupportOfTheWholeGradeAreThoseWhoDidNotPass()
         {
-            // Nothing in the program creates promotion_table, which the list reads.
-            Assert.True(UserControlMod.executeDBCommand("CREATE TABLE promotion_table (child_id_int INTEGER, term_id_int INTEGER, pass INTEGER)", "School"));
             string pass = "INSERT INTO promotion_table (child_id_int, term_id_int, pass) VALUES (@p0, 1, @p1)";
             UserControlMod.executeDBCommand(pass, "School", addChild(6, "6A", "Botha", "F"), 0);
             UserControlMod.executeDBCommand(pass, "School", addChild(6, "6A", "Adams", "F"), 1);

@@ -102,8 +102,6 @@ namespace CalsaLin.Tests
         [Fact]
         public void NonAchieversListsTheChildrenWhoFailedTheChosenTerm()
         {
-            // The program's databases make no promotion_table; the list reads it where a school has it.
-            Assert.True(UserControlMod.executeDBCommand("CREATE TABLE promotion_table (child_id_int INTEGER, term_id_int INTEGER, pass INTEGER)", "School"));
             int botha = child("4A", "Botha"), smit = child("4A", "Smit"), other = child("4B", "Other");
             foreach (int[] row in new[] { new[] { botha, 2, 0 }, new[] { smit, 2, 1 }, new[] { smit, 1, 0 }, new[] { other, 2, 0 } })
                 Assert.True(UserControlMod.executeDBCommand("INSERT INTO promotion_table VALUES (@p0, @p1, @p2)", "School", row[0], row[1], row[2]));
