@@ -23,6 +23,11 @@ namespace CalsaLin
             appDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EvbeTor") + separator;
             dbPath = appDataPath + "database" + separator;
             Directory.CreateDirectory(Path.Combine(appDataPath, "config", "users"));
+            // The first start's user file, which the login dialog and the settings screen read: one
+            // teacher, "Any Teacher", with no password, the default user.
+            string userFile = Path.Combine(appDataPath, "config", "users", "userName.usr");
+            if (!File.Exists(userFile))
+                File.WriteAllText(userFile, "Any Teacher;;True" + Environment.NewLine);
 
             foreach (string dbName in new[] { schoolDBName, settingsDBName, workScheduleDBName })
             {

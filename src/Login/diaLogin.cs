@@ -198,8 +198,8 @@ namespace CalsaLin.Login
 			users.loadUserFile();
 			userList = users.getUserDetailsList;
 
-			// No user file yet (the first run, before any user is saved in the settings): the
-			// same "Any Teacher" entry that UserDetailsBuild puts in place of a corrupted line.
+			// A user file with no user in it: the same "Any Teacher" entry that UserDetailsBuild
+			// puts in place of a corrupted line.
 			if (userList.Count == 0) {
 				userList.Add(new UserDetails("Any Teacher", "", "true"));
 			}
