@@ -23,6 +23,8 @@ namespace CalsaLin
             appDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EvbeTor") + separator;
             dbPath = appDataPath + "database" + separator;
             Directory.CreateDirectory(Path.Combine(appDataPath, "config", "users"));
+            // The pre-installed setup copies into the data folder only when the folder is there.
+            Directory.CreateDirectory(dbPath);
             // The first start's user file, which the login dialog and the settings screen read: one
             // teacher, "Any Teacher", with no password, the default user.
             string userFile = Path.Combine(appDataPath, "config", "users", "userName.usr");

@@ -56,6 +56,26 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
+        public void PreInstalledSetupCopiesTheDatabasesShippedWithTheProgram()
+        {
+            string shipped = TestDatabase.Create("Shipped School");
+            Assert.True(UserControlMod.executeDBCommand("INSERT INTO child_table (gradeNum_int, gradePostfix_str, gradeName_str, phase_int, child_status_int, child_Language_int, child_surname_str, child_known_as_str) "
+                + "VALUES (4, '', '4A', 2, 1, 2, 'Smit', 'Jan')", "School"));
+            string folder = firstRun();
+            Directory.CreateDirectory(folder + "DemoDB");
+            foreach (string file in Directory.GetFiles(shipped, "*.sdf"))
+                File.Copy(file, folder + "DemoDB" + Path.DirectorySeparatorChar + Path.GetFileName(file));
+
+            pnlImportPreInstalledDB screen = new pnlImportPreInstalledDB();
+            typeof(pnlImportPreInstalledDB).GetMethod("btnPreInstalled_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(screen, new object[] { null, EventArgs.Empty });
+
+            Assert.False(screen.btnPreInstalled.Enabled);
+            Assert.True(UserControlMod.initializeSchoolConnection());
+            Assert.Equal("Smit", children().Rows[0]["child_surname_str"]);
+        }
+
+        [Fact]
         public void AutoSetupFromTheCsvFileFillsChildTable()
         {
             string folder = firstRun();
