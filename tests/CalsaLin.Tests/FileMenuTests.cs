@@ -25,13 +25,6 @@ namespace CalsaLin.Tests
             Assert.True(new DataAccessSettings().setupDataAccessSettings());
         }
 
-        // Clicks the menu item through its handler and returns the screen it put in frmMain.
-        private static UserControl menu(string handler)
-        {
-            typeof(frmMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
-            return (UserControl)typeof(frmMain).GetField("currentControl", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        }
-
         // The screen sits in frmMain, which is not shown, so its buttons cannot be clicked.
         private static void click(UserControl screen, string handler)
         {
@@ -92,7 +85,7 @@ namespace CalsaLin.Tests
                 + "term_id_int, child_status_int, child_Language_int, mark1) VALUES (@p0, 7, '7A', 1, '0', 1, 0, 2, '50')", "School", id));
             usePhases();
 
-            pnlUndeleteChild screen = (pnlUndeleteChild)menu("undeleteAChildFromDatabaseToolStripMenuItem_Click");
+            pnlUndeleteChild screen = (pnlUndeleteChild)Screens.menu(main, "undeleteAChildFromDatabaseToolStripMenuItem_Click");
             screen.cmbPhase.SelectedIndex = 1;
             screen.cmbChildName.SelectedIndex = 0;
             Assert.Equal("Botha Piet", screen.lblName.Text);
@@ -109,7 +102,7 @@ namespace CalsaLin.Tests
             addChild("Botha", 1);
             usePhases();
 
-            pnlUndeleteChild screen = (pnlUndeleteChild)menu("undeleteAChildFromDatabaseToolStripMenuItem_Click");
+            pnlUndeleteChild screen = (pnlUndeleteChild)Screens.menu(main, "undeleteAChildFromDatabaseToolStripMenuItem_Click");
             List<string> shown = answering(() => screen.cmbPhase.SelectedIndex = 1);
 
             Assert.Equal("There are no children to undelete in this database.", shown.Single());
@@ -190,7 +183,7 @@ namespace CalsaLin.Tests
         {
             Directory.CreateDirectory(Path.Combine(Program.appDataPath, "config", "users"));
             File.WriteAllLines(Path.Combine(Program.appDataPath, "config", "users", "userName.usr"), users);
-            pnlSettings screen = (pnlSettings)menu("changeSettingsToolStripMenuItem_Click");
+            pnlSettings screen = (pnlSettings)Screens.menu(main, "changeSettingsToolStripMenuItem_Click");
             typeof(pnlSettings).GetMethod("pnlSettings_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
             return screen;
         }
@@ -235,7 +228,7 @@ namespace CalsaLin.Tests
                 "Adams,Lee,,5B,,M,,78,",
                 "no class,here" });
 
-            ManageDatabase.pnlImportCSV screen = (ManageDatabase.pnlImportCSV)menu("addChildrenUsingCsvFileToolStripMenuItem_Click");
+            ManageDatabase.pnlImportCSV screen = (ManageDatabase.pnlImportCSV)Screens.menu(main, "addChildrenUsingCsvFileToolStripMenuItem_Click");
             Assert.Equal("Add Children Using CSV File", screen.GroupBox1.Text);
             Assert.True(screen.importCSV());
 
@@ -278,7 +271,7 @@ namespace CalsaLin.Tests
         public void ReadMoreOpensTheHelpScreenWithoutCrashing()
         {
             Program.executablePath = Program.appDataPath;
-            UserControl screen = menu("readMoreToolStripMenuItem_Click");
+            UserControl screen = Screens.menu(main, "readMoreToolStripMenuItem_Click");
             Assert.IsType<WebBrowser.WebBrowser>(screen);
             using (Form host = new Form())
             {

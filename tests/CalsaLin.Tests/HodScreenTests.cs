@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CalsaLin.CMM;
 using CalsaLin.LandaTra;
@@ -35,7 +34,7 @@ namespace CalsaLin.Tests
             // form instead, so the screens load and their controls are visible as in the program.
             if (main == null)
                 main = new frmMain();
-            panel = (Panel)typeof(frmMain).GetField("mainPanel", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            panel = Screens.mainPanel;
             host.Controls.Add(panel);
             host.Show();
             Program.termListArray = new List<ListClassTerm> { new ListClassTerm(1, "Term 1"), new ListClassTerm(2, "Term 2"), new ListClassTerm(6, "Promotion Mark") };
@@ -70,35 +69,12 @@ namespace CalsaLin.Tests
                 + "VALUES (@p0, @p1, 'x', @p2, 1, 0, @p3, @p3, @p3, @p4, @p4)", "School", child, gradeNo, term, s1, s4));
         }
 
-        /// <summary>Runs a Hod menu item as the menu does and returns the screen frmMain shows.</summary>
-        private static UserControl menu(string handler)
-        {
-            typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
-            return currentScreen();
-        }
-
-        private static UserControl currentScreen()
-        {
-            return (UserControl)typeof(frmMain).GetField("currentControl", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
-        private static T field<T>(object screen, string name)
-        {
-            for (Type t = screen.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null)
-                    return (T)f.GetValue(screen);
-            }
-            throw new MissingFieldException(name);
-        }
-
         /// <summary>Chooses the term and class on the pad and presses its Open button.</summary>
         private static void open(UserControl pad, string className, int term = 0)
         {
-            field<ComboBox>(pad, "cmbTerm").SelectedIndex = term;
-            field<ComboBox>(pad, "cmbGrade").SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == className);
-            field<Button>(pad, "btnOpen").PerformClick();
+            ((ComboBox)Screens.field(pad, "cmbTerm")).SelectedIndex = term;
+            ((ComboBox)Screens.field(pad, "cmbGrade")).SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == className);
+            ((Button)Screens.field(pad, "btnOpen")).PerformClick();
         }
 
         /// <summary>Runs open and returns the form of type T it showed modally, closed again.</summary>
@@ -131,7 +107,7 @@ namespace CalsaLin.Tests
         public void MarkSchedulesOfAFetClassOpenTheFetSchedule()
         {
             addMarks("finalMark_bin_table", addChild(10, "10A", "Smit", "M"), 10, 1, 61, 64);
-            UserControl pad = menu("markSchedulesToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "markSchedulesToolStripMenuItem_Click");
             var form = modal<frmPrintDepartmentScheduleFet>(() => open(pad, "10A"));
             Assert.Equal("Smit Jo", rows<DepartmentScheduleClass>(form).Single().fullName);
         }
@@ -142,7 +118,7 @@ namespace CalsaLin.Tests
             int smit = addChild(8, "8A", "Smit", "M");
             addMarks("finalMark_bin_table", smit, 8, 2, 61, 64);
             addMarks("finalMark_bin_table", addChild(8, "8A", "Adams", "F"), 8, 1, 50, 50);
-            UserControl pad = menu("printDepartmentSchedulesToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "printDepartmentSchedulesToolStripMenuItem_Click");
             var form = modal<frmPrintDepartmentScheduleSenior>(() => open(pad, "8A", 1));
             Assert.Equal(new[] { "Smit Jo" }, rows<DepartmentScheduleClass>(form).Select(r => r.fullName));
         }
@@ -154,7 +130,7 @@ namespace CalsaLin.Tests
             addMarks("finalMark_bin_table", addChild(9, "9A", "Smit", "M"), 9, 1, 61, 64);
             addMarks("finalMark_bin_table", addChild(9, "9B", "Adams", "F"), 9, 1, 50, 50);
             addMarks("finalMark_bin_table", addChild(8, "8A", "Botha", "F"), 8, 1, 50, 50);
-            UserControl pad = menu("grade9SBAAndExamSheetToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "grade9SBAAndExamSheetToolStripMenuItem_Click");
             var form = modal<frmPrintDepartmentScheduleSenior>(() => open(pad, "9A"));
             Assert.Equal(new[] { "Adams Jo", "Smit Jo" }, rows<DepartmentScheduleClass>(form).Select(r => r.fullName));
         }
@@ -167,10 +143,10 @@ namespace CalsaLin.Tests
             UserControlMod.executeDBCommand(pass, "School", addChild(6, "6A", "Adams", "F"), 1);
             UserControlMod.executeDBCommand(pass, "School", addChild(6, "6B", "Cloete", "M"), 0);
             UserControlMod.executeDBCommand(pass, "School", addChild(5, "5A", "Dlamini", "M"), 0);
-            UserControl pad = menu("childrenInNeedOfSupportToolStripMenuItem1_Click");
-            field<CheckBox>(pad, "chkboxShowAllClasses").Checked = true;
+            UserControl pad = Screens.menu(main, "childrenInNeedOfSupportToolStripMenuItem1_Click");
+            ((CheckBox)Screens.field(pad, "chkboxShowAllClasses")).Checked = true;
             open(pad, "6A");
-            DataGridView grid = field<DataGridView>(currentScreen(), "dgvDisability");
+            DataGridView grid = (DataGridView)Screens.field(Screens.current, "dgvDisability");
             Assert.Equal(new[] { "Botha", "Cloete" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["child_surname_str"].Value));
         }
 
@@ -182,8 +158,8 @@ namespace CalsaLin.Tests
             UserControlMod.executeDBCommand(string.Format(mark, "mark_bin_table"), "School", "30", "5");
             UserControlMod.executeDBCommand(string.Format(mark, "mark_bin_table"), "School", "40", "A");
             UserControlMod.executeDBCommand(string.Format(mark, "maxMark_bin_table"), "School", "50", "7");
-            open(menu("subjectAveragesByGradeToolStripMenuItem_Click"), "5A");
-            cmmPage page = (cmmPage)currentScreen();
+            open(Screens.menu(main, "subjectAveragesByGradeToolStripMenuItem_Click"), "5A");
+            cmmPage page = (cmmPage)Screens.current;
             Assert.Equal(new[] { "Grade 4", "Grade 5", "Grade 6" }, page.TabControl1.TabPages.Cast<TabPage>().Select(t => t.Text));
             DataGridView grade5 = (DataGridView)page.TabControl1.TabPages[1].Controls["DGV1"];
             // Maths: 70 of 2 x 50 is 70%; a maximum of 7 is a code, averaged as it stands, and a
@@ -195,7 +171,7 @@ namespace CalsaLin.Tests
         [Fact]
         public void SummaryStatisticsOfferTheGradesOfTheChosenClasssPhase()
         {
-            UserControl pad = menu("departmentSummaryStatisticsToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "departmentSummaryStatisticsToolStripMenuItem_Click");
             frmChooseAnalysisPrint chooser = modal<frmChooseAnalysisPrint>(() => open(pad, "8A"));
             Func<string, Control> find = name => chooser.Controls.Find(name, true).Single();
             Assert.True(find("gbSeniorPhase").Enabled);
@@ -214,7 +190,7 @@ namespace CalsaLin.Tests
             UserControlMod.executeDBCommand(mark, "School", "7A", 4, 2, "");
             UserControlMod.executeDBCommand(mark, "School", "7A", 4, 1, "50");
             UserControlMod.executeDBCommand(mark, "School", "7B", 1, 2, "50");
-            DataGridView grid = field<DataGridView>(menu("controlTeachersInputToolStripMenuItem_Click"), "dgvControl");
+            DataGridView grid = (DataGridView)Screens.field(Screens.menu(main, "controlTeachersInputToolStripMenuItem_Click"), "dgvControl");
             DataGridViewRow a = grid.Rows[2], b = grid.Rows[3];
             Assert.Equal(new object[] { "7A", "", "2" }, new[] { a.Cells[0].FormattedValue, a.Cells[1].FormattedValue, a.Cells[2].FormattedValue });
             Assert.Equal(new object[] { "7B", "1", "" }, new[] { b.Cells[0].FormattedValue, b.Cells[1].FormattedValue, b.Cells[2].FormattedValue });
@@ -227,32 +203,32 @@ namespace CalsaLin.Tests
             addMarks("yearMark_bin_table", addChild(6, "6A", "Botha", "F"), 6, 5, 0, 80);
             addMarks("yearMark_bin_table", addChild(6, "6B", "Adams", "F"), 6, 5, 0, 60);
             addMarks("yearMark_bin_table", addChild(6, "6A", "Cloete", "M"), 6, 5, 0, 70);
-            open(menu("buildNewClassListForNextYearToolStripMenuItem1_Click"), "6A");
-            UserControl screen = currentScreen();
-            TabControl tabs = field<TabControl>(screen, "tabControl1");
+            open(Screens.menu(main, "buildNewClassListForNextYearToolStripMenuItem1_Click"), "6A");
+            UserControl screen = Screens.current;
+            TabControl tabs = (TabControl)Screens.field(screen, "tabControl1");
             Func<int, string[]> names = i => ((DataGridView)tabs.TabPages[i].Controls["DGV" + i]).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
             // Girls first, each by year mark from the top, dealt in turn to 7A and 7B.
             Assert.Equal(new[] { "Grade 7A", "Grade 7B" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
             Assert.Equal(new[] { "Botha Jo", "Cloete Jo" }, names(0));
             Assert.Equal(new[] { "Adams Jo" }, names(1));
-            Assert.Equal("The class average is 75%", field<Label>(screen, "lblAverage").Text);
+            Assert.Equal("The class average is 75%", ((Label)Screens.field(screen, "lblAverage")).Text);
         }
 
         [Fact]
         public void NewClassListsWithoutYearMarksAskForTheYearMarkFirst()
         {
             addChild(6, "6A", "Botha", "F");
-            open(menu("buildNewClassListForNextYearToolStripMenuItem1_Click"), "6A");
-            UserControl screen = currentScreen();
-            Assert.False(field<TabControl>(screen, "tabControl1").Visible);
+            open(Screens.menu(main, "buildNewClassListForNextYearToolStripMenuItem1_Click"), "6A");
+            UserControl screen = Screens.current;
+            Assert.False(((TabControl)Screens.field(screen, "tabControl1")).Visible);
             Assert.StartsWith("You must please compute the year mark", screen.Controls["lbl"].Text);
         }
 
         [Fact]
         public void NewClassListsForTheLastGradeShowThatThereIsNoNextGrade()
         {
-            open(menu("buildNewClassListForNextYearToolStripMenuItem1_Click"), "10A");
-            TabControl tabs = field<TabControl>(currentScreen(), "tabControl1");
+            open(Screens.menu(main, "buildNewClassListForNextYearToolStripMenuItem1_Click"), "10A");
+            TabControl tabs = (TabControl)Screens.field(Screens.current, "tabControl1");
             Assert.False(tabs.Enabled);
             Assert.Equal("Grade 11", tabs.TabPages.Cast<TabPage>().Single().Text);
         }
@@ -266,7 +242,7 @@ namespace CalsaLin.Tests
             File.WriteAllText(Path.Combine(folder, "rptElpAll.rdlc"), "");
             addMarks("finalMark_bin_table", addChild(10, "10A", "Smit", "M"), 10, 1, 61, 64);
             addChild(10, "10B", "Adams", "F");
-            UserControl pad = menu("printReportsToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "printReportsToolStripMenuItem_Click");
             var form = modal<frmPrintElpAll>(() => open(pad, "10A"));
             printClassSchoolReport card = rows<printClassSchoolReport>(form).Single();
             Assert.Equal("Smit", card.childSurname);
@@ -277,7 +253,7 @@ namespace CalsaLin.Tests
         public void MasterSheetsOpenTheFullScheduleOfTheClass()
         {
             addMarks("finalMark_bin_table", addChild(5, "5A", "Smit", "M"), 5, 1, 61, 64);
-            UserControl pad = menu("masterSheetsToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "masterSheetsToolStripMenuItem_Click");
             var form = modal<frmPrintLandaTraCenters>(() => open(pad, "5A"));
             Assert.Equal(new[] { "61", "64" }, rows<printClassLandaTraReportCenters>(form).Select(r => new[] { r.t1m1, r.t1m2 }).Single());
         }
@@ -287,7 +263,7 @@ namespace CalsaLin.Tests
         {
             addMarks("finalMark_bin_table", addChild(5, "5A", "Smit", "M"), 5, 1, 61, 64);
             addChild(5, "5B", "Adams", "F");
-            UserControl pad = menu("printBlueFilesToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "printBlueFilesToolStripMenuItem_Click");
             var form = modal<frmPrintBlueFiles>(() => open(pad, "5A"));
             Assert.Equal(new[] { "Smit" }, rows<printClassBlueFiles>(form).Select(r => r.childSurname));
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using CalsaLin.MainClass;
 using CalsaLin.ManageDatabase;
@@ -17,7 +16,6 @@ namespace CalsaLin.Tests
     /// </summary>
     public class ListsAndYearTests : IDisposable
     {
-        private const BindingFlags any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         private Form host;
         private frmMain main;
 
@@ -49,8 +47,8 @@ namespace CalsaLin.Tests
         private DataGridView birthdaysBetween(DateTime from, DateTime to)
         {
             UserControl screen = open("birthdayBetweenDatesToolStripMenuItem_Click");
-            ((DateTimePicker)get(screen, "dtpFrom")).Value = from;
-            ((DateTimePicker)get(screen, "dtpTo")).Value = to;
+            ((DateTimePicker)Screens.field(screen, "dtpFrom")).Value = from;
+            ((DateTimePicker)Screens.field(screen, "dtpTo")).Value = to;
             click(screen, "btnShow");
             return gridOf(screen, "dgvBirthdays");
         }
@@ -128,7 +126,7 @@ namespace CalsaLin.Tests
             // A years cell that is not a number keeps the stored value.
             Assert.Equal(1, Convert.ToInt32(childValue("child_yearsInGrade_int", botha)));
             click(screen, "btnBack");
-            Assert.IsType<LaunchPad.ListYearsInGradePhase>(current());
+            Assert.IsType<LaunchPad.ListYearsInGradePhase>(Screens.current);
         }
 
         // The program keeps its databases in the folder "database" under appDataPath.
@@ -173,7 +171,7 @@ namespace CalsaLin.Tests
         private void allocate(int tick, string toClass)
         {
             UserControl screen = open("allocateNewYearClassesToolStripMenuItem_Click");
-            ((ComboBox)get(screen, "cmbToClass")).SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == toClass);
+            ((ComboBox)Screens.field(screen, "cmbToClass")).SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == toClass);
             ((DataTable)gridOf(screen, "dgvChildren").DataSource).Rows[tick]["Move"] = true;
             answering(() => click(screen, "btnMove"));
         }
@@ -203,7 +201,7 @@ namespace CalsaLin.Tests
         private UserControl renameGrade(string oldName, string newName)
         {
             UserControl screen = open("renameSchoolGradesToolStripMenuItem_Click");
-            ((ListView)get(screen, "listView1")).Items[Program.gradeListArray.FindIndex(g => g.gradeNameString == oldName)].Selected = true;
+            ((ListView)Screens.field(screen, "listView1")).Items[Program.gradeListArray.FindIndex(g => g.gradeNameString == oldName)].Selected = true;
             answering(() => click(screen, "btnEdit"), form =>
             {
                 RenameGrades.frmEditGradeList edit = form as RenameGrades.frmEditGradeList;
@@ -226,7 +224,7 @@ namespace CalsaLin.Tests
             Assert.Equal(0, count("SELECT COUNT(*) FROM listOfGrades_table WHERE gradeName_str = '4A'"));
             Assert.Equal(1, count("SELECT COUNT(*) FROM listOfGrades_table WHERE gradeName_str = '4C' AND gradePostfix_str = 'C'"));
             // Back would now end the program (Application.Exit) so that it starts with the new classes.
-            Assert.True((bool)get(screen, "changesMade"));
+            Assert.True((bool)Screens.field(screen, "changesMade"));
         }
 
         [Fact]
@@ -237,7 +235,7 @@ namespace CalsaLin.Tests
 
             Assert.Equal("4A", childValue("gradeName_str", botha));
             Assert.Equal(4, count("SELECT COUNT(*) FROM listOfGrades_table"));
-            Assert.False((bool)get(screen, "changesMade"));
+            Assert.False((bool)Screens.field(screen, "changesMade"));
         }
 
         private void editSubject(string printOrder)
@@ -292,21 +290,20 @@ namespace CalsaLin.Tests
             {
                 main = new frmMain();
                 host = new Form();
-                host.Controls.Add((Panel)typeof(frmMain).GetField("mainPanel", any).GetValue(null));
+                host.Controls.Add(Screens.mainPanel);
                 host.Show();
             }
-            typeof(frmMain).GetMethod(menuHandler, any).Invoke(main, new object[] { null, EventArgs.Empty });
-            return current();
+            return Screens.menu(main, menuHandler);
         }
 
         // Chooses the class (and term) on a launch pad and presses Open.
         private static UserControl openPad(UserControl pad, string className, int term = -1)
         {
-            ((ComboBox)get(pad, "cmbGrade")).SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == className);
+            ((ComboBox)Screens.field(pad, "cmbGrade")).SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == className);
             if (term >= 0)
-                ((ComboBox)get(pad, "cmbTerm")).SelectedIndex = term;
+                ((ComboBox)Screens.field(pad, "cmbTerm")).SelectedIndex = term;
             click(pad, "btnOpen");
-            return current();
+            return Screens.current;
         }
 
         // Runs the action while a timer answers each window it opens (by closing it, by default).
@@ -322,19 +319,9 @@ namespace CalsaLin.Tests
             try { act(); } finally { timer.Dispose(); }
         }
 
-        private static UserControl current() { return (UserControl)typeof(frmMain).GetField("currentControl", any).GetValue(null); }
+        private static DataGridView gridOf(UserControl screen, string name) { return (DataGridView)Screens.field(screen, name); }
 
-        private static object get(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-                if (t.GetField(name, any) != null)
-                    return t.GetField(name, any).GetValue(o);
-            throw new MissingFieldException(name);
-        }
-
-        private static DataGridView gridOf(UserControl screen, string name) { return (DataGridView)get(screen, name); }
-
-        private static void click(UserControl screen, string button) { ((Button)get(screen, button)).PerformClick(); }
+        private static void click(UserControl screen, string button) { ((Button)Screens.field(screen, button)).PerformClick(); }
 
         private static int count(string sql) { return Convert.ToInt32(UserControlMod.getSingleValueDB(sql, "School")); }
 

@@ -50,7 +50,7 @@ namespace CalsaLin.Tests
             {
                 shared.main = new frmMain();
                 shared.form = new Form();
-                shared.form.Controls.Add((Panel)typeof(frmMain).GetField("mainPanel", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+                shared.form.Controls.Add(Screens.mainPanel);
                 shared.form.Show();
             }
             main = shared.main;
@@ -72,56 +72,33 @@ namespace CalsaLin.Tests
             watchdog.Dispose();
         }
 
-        private static object field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null)
-                    return f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        private static UserControl current()
-        {
-            return (UserControl)typeof(frmMain).GetField("currentControl", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
-        /// <summary>Clicks the menu item (calls its handler) and returns the screen frmMain shows.</summary>
-        private static UserControl menu(string menuHandler)
-        {
-            typeof(frmMain).GetMethod(menuHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
-            return current();
-        }
-
         private static void pick(UserControl pad, int term, string grade, string subject)
         {
-            ComboBox cmbTerm = (ComboBox)field(pad, "cmbTerm");
+            ComboBox cmbTerm = (ComboBox)Screens.field(pad, "cmbTerm");
             if (cmbTerm.Visible)
                 cmbTerm.SelectedIndex = term - 1;
-            ((ComboBox)field(pad, "cmbGrade")).SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == grade);
+            ((ComboBox)Screens.field(pad, "cmbGrade")).SelectedIndex = Program.gradeListArray.FindIndex(g => g.gradeNameString == grade);
             if (subject != null)
-                ((ComboBox)field(pad, "cmbSubject")).SelectedItem = Program.subjectListArray.Find(s => s.ToString() == subject);
+                ((ComboBox)Screens.field(pad, "cmbSubject")).SelectedItem = Program.subjectListArray.Find(s => s.ToString() == subject);
         }
 
         private static void press(UserControl pad)
         {
-            ((Button)field(pad, "btnOpen")).PerformClick();
+            ((Button)Screens.field(pad, "btnOpen")).PerformClick();
             Application.DoEvents();
         }
 
         /// <summary>Clicks the menu item, picks term, class and subject on its pad and presses Open.</summary>
         private UserControl open(string menuHandler, int term, string grade, string subject, Action<UserControl> choose = null)
         {
-            UserControl pad = menu(menuHandler);
+            UserControl pad = Screens.menu(main, menuHandler);
             pick(pad, term, grade, subject);
             if (choose != null)
                 choose(pad);
             press(pad);
             Assert.Empty(dialogs);
-            Assert.NotSame(pad, current());
-            return current();
+            Assert.NotSame(pad, Screens.current);
+            return Screens.current;
         }
 
         private static int addChild(string surname, string knownAs, string className)
@@ -165,7 +142,7 @@ namespace CalsaLin.Tests
         {
             addChild("Botha", "Piet", "6A");
             Ana.pnlAna screen = Assert.IsType<Ana.pnlAna>(open("aNAReportsToolStripMenuItem_Click", 1, "6A", null));
-            DataGridView dgv = (DataGridView)field(screen, "dgvAna");
+            DataGridView dgv = (DataGridView)Screens.field(screen, "dgvAna");
             Action<string> type = mark =>
             {
                 dgv["NumeracyMark", 1].Value = mark;
@@ -189,9 +166,9 @@ namespace CalsaLin.Tests
             addChild("Botha", "Piet", "6A");
             addChild("Adams", "Ann", "6B");
 
-            UserControl screen = open("aNAReportsToolStripMenuItem_Click", 1, "6B", null, p => ((CheckBox)field(p, "chkboxShowAllClasses")).Checked = true);
+            UserControl screen = open("aNAReportsToolStripMenuItem_Click", 1, "6B", null, p => ((CheckBox)Screens.field(p, "chkboxShowAllClasses")).Checked = true);
 
-            DataGridView dgv = (DataGridView)field(Assert.IsType<Ana.pnAnaTool>(screen), "dgvAna");
+            DataGridView dgv = (DataGridView)Screens.field(Assert.IsType<Ana.pnAnaTool>(screen), "dgvAna");
             Assert.Equal(new[] { "Maximum Marks", "Adams" }, column(dgv, "Surname"));
         }
 
@@ -205,9 +182,9 @@ namespace CalsaLin.Tests
 
             UserControl screen = open("termPlannerAndPreparationToolStripMenuItem_Click", 2, "6A", "Maths", p =>
             {
-                ((DateTimePicker)field(p, "dtpTermStart")).Value = new DateTime(2024, 4, 8);
-                ((DateTimePicker)field(p, "dtpFrom")).Value = new DateTime(2024, 4, 15);
-                ((DateTimePicker)field(p, "dtpTo")).Value = new DateTime(2024, 4, 19);
+                ((DateTimePicker)Screens.field(p, "dtpTermStart")).Value = new DateTime(2024, 4, 8);
+                ((DateTimePicker)Screens.field(p, "dtpFrom")).Value = new DateTime(2024, 4, 15);
+                ((DateTimePicker)Screens.field(p, "dtpTo")).Value = new DateTime(2024, 4, 19);
             });
 
             TermPlanner.pnlFullPreparation planner = Assert.IsType<TermPlanner.pnlFullPreparation>(screen);
@@ -217,7 +194,7 @@ namespace CalsaLin.Tests
             Assert.Equal(new[] { "", "15", "16", "17", "18", "19" }, column(dgv, "day"));
             // Only Maths for grade 6 is shown; the first day is the one being prepared.
             Assert.Equal(new[] { "", "Fractions", "", "", "", "" }, column(dgv, "Topic"));
-            Assert.Equal("Halves and quarters", ((RichTextBox)field(planner, "rtbContent")).Text);
+            Assert.Equal("Halves and quarters", ((RichTextBox)Screens.field(planner, "rtbContent")).Text);
 
             dgv["Topic", 3].Value = "Decimals";
             ((Button)planner.Controls.Find("btnSave", true).Single()).PerformClick();
@@ -254,9 +231,9 @@ namespace CalsaLin.Tests
 
             UserControl screen = open("viewCommentsToolStripMenuItem_Click", 2, "6A", "Maths");
 
-            DataGridView dgv = (DataGridView)field(Assert.IsType<Comments.pnlCommentViewComments>(screen), "dgvComments");
+            DataGridView dgv = (DataGridView)Screens.field(Assert.IsType<Comments.pnlCommentViewComments>(screen), "dgvComments");
             Assert.Equal(new[] { "Works neatly" }, column(dgv, "Comment"));
-            Assert.Equal(new object[] { "70% : Good work" }, ((ListBox)field(screen, "lstMasterComments")).Items.Cast<object>());
+            Assert.Equal(new object[] { "70% : Good work" }, ((ListBox)Screens.field(screen, "lstMasterComments")).Items.Cast<object>());
         }
 
         [Fact]
@@ -267,7 +244,7 @@ namespace CalsaLin.Tests
 
             UserControl screen = open("specialJuniorReportsToolStripMenuItem_Click", 1, "2A", "Maths");
 
-            Assert.Equal(new[] { "Knows the letters" }, column((DataGridView)field(Assert.IsType<Comments.pnlCommentViewComments>(screen), "dgvComments"), "Comment"));
+            Assert.Equal(new[] { "Knows the letters" }, column((DataGridView)Screens.field(Assert.IsType<Comments.pnlCommentViewComments>(screen), "dgvComments"), "Comment"));
         }
 
         [Fact]
@@ -294,7 +271,7 @@ namespace CalsaLin.Tests
 
             UserControl screen = open("newYearSplitClasses_Click", 2, "5A", null);
 
-            TabControl tabs = (TabControl)field(Assert.IsType<BuildNewClassList.BuildNewClassLists>(screen), "tabControl1");
+            TabControl tabs = (TabControl)Screens.field(Assert.IsType<BuildNewClassList.BuildNewClassLists>(screen), "tabControl1");
             Assert.Equal(new[] { "Grade 6A", "Grade 6B" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
             // Highest year mark first, one to each class in turn.
             Assert.Equal(new[] { "Botha X", "Cloete X" }, column((DataGridView)tabs.TabPages[0].Controls["DGV0"], "DGV0ChildName0"));
@@ -307,26 +284,26 @@ namespace CalsaLin.Tests
             addChild("Botha", "Piet", "6A");
             addChild("Adams", "Bothwell", "5A");
             addChild("Cloete", "Sue", "6B");
-            Search.pnlSearch screen = Assert.IsType<Search.pnlSearch>(menu("searchToolStripMenuItem_Click"));
+            Search.pnlSearch screen = Assert.IsType<Search.pnlSearch>(Screens.menu(main, "searchToolStripMenuItem_Click"));
 
-            ((TextBox)field(screen, "txtSearch")).Text = "both";
-            ((Button)field(screen, "btnSearch")).PerformClick();
-            Assert.Equal(new[] { "5A", "6A" }, column((DataGridView)field(screen, "dgvResults"), "Class"));
+            ((TextBox)Screens.field(screen, "txtSearch")).Text = "both";
+            ((Button)Screens.field(screen, "btnSearch")).PerformClick();
+            Assert.Equal(new[] { "5A", "6A" }, column((DataGridView)Screens.field(screen, "dgvResults"), "Class"));
 
-            ((TextBox)field(screen, "txtSearch")).Text = "nobody";
-            ((Button)field(screen, "btnSearch")).PerformClick();
-            Assert.Equal("No child found.", ((Label)field(screen, "lblFound")).Text);
+            ((TextBox)Screens.field(screen, "txtSearch")).Text = "nobody";
+            ((Button)Screens.field(screen, "btnSearch")).PerformClick();
+            Assert.Equal("No child found.", ((Label)Screens.field(screen, "lblFound")).Text);
         }
 
         [Fact]
         public void EditMasterCommentsWithoutDefaultCommentsSaysSoAndOpensEmpty()
         {
-            UserControl pad = menu("editMasterCommentsToolStripMenuItem_Click");
+            UserControl pad = Screens.menu(main, "editMasterCommentsToolStripMenuItem_Click");
             pick(pad, 1, "6A", "English");
             press(pad);
 
             Assert.Contains(dialogs, d => d.Contains("Just not able to find comments"));
-            Assert.Empty(Assert.IsType<Comments.pnlCommentModifyComments>(current()).DataGridView1.Rows);
+            Assert.Empty(Assert.IsType<Comments.pnlCommentModifyComments>(Screens.current).DataGridView1.Rows);
         }
 
         [Fact]
@@ -334,8 +311,8 @@ namespace CalsaLin.Tests
         {
             Program.subjectListArray.Add(new ListClassSubject(7, 3, 0, "Natural Sciences", "Natuurwetenskap", "", 3, 0, 0));
             Program.gradeListArray.Add(new ListClassGrade(7, "A", 0, "7A"));
-            UserControl pad = menu("customiseMarkbookToolStripMenuItem_Click");
-            ComboBox subjects = (ComboBox)field(pad, "cmbSubject");
+            UserControl pad = Screens.menu(main, "customiseMarkbookToolStripMenuItem_Click");
+            ComboBox subjects = (ComboBox)Screens.field(pad, "cmbSubject");
 
             pick(pad, 1, "7A", null);
             Assert.Equal(new[] { "English", "Maths", "Natural Sciences" }, subjects.Items.Cast<object>().Select(o => o.ToString()));
@@ -349,7 +326,7 @@ namespace CalsaLin.Tests
             Assert.Empty(subjects.Items);
             press(pad);
             Assert.Contains(dialogs, d => d.Contains("Please choose a subject."));
-            Assert.Same(pad, current());
+            Assert.Same(pad, Screens.current);
         }
     }
 }
