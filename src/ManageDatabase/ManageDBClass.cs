@@ -45,7 +45,7 @@ namespace CalsaLin.ManageDatabase
 
         /// <summary>
         /// Creates the school database with its tables, the program settings of Program.school, the
-        /// school's default mark book and the four terms.
+        /// school's default mark book and the terms.
         /// </summary>
         public bool createSchoolDB()
         {
@@ -68,15 +68,18 @@ namespace CalsaLin.ManageDatabase
                     return false;
             }
             // The school's default mark book, stored under the school type as ListClassMarkBook's
-            // fillDefaultBook looks for it: two tasks, a test, their totals, adjust and final.
+            // fillDefaultBook looks for it. Final, adjust, cass and tests come first (mark1 to mark4,
+            // where the averages read them), then two tasks and a test with their sub totals, so
+            // that a task inserted by Customise Markbook leaves the four totals in place.
             if (!UserControlMod.executeDBCommand("INSERT INTO markBookSettingsTable (gradeNum_int, subject_id_int, gradeLang_int, term_id_int, mbkName, mbkColumnNames, "
                 + "mbkCassStartSubTot, mbkCassEndSubTot, mbkTestStartSubTot, mbkTestEndSubTot, mbkCassTotLoc, mbkTestTotLoc, markBookAdjustMarkLoc, markBookFinalMarkLoc) "
-                + "VALUES (0, 0, 0, 0, @p0, @p1, '5', '7', '8', '9', '10', '11', '12', '13')", "School", Program.school.schoolType ?? "",
-                "ChildID,Language,No,Name,Class,Task 1,Task 2,Sub Total,Test,Sub Total,Cass,Tests,Adjust,Final"))
+                + "VALUES (0, 0, 0, 0, @p0, @p1, '9', '11', '12', '13', '7', '8', '6', '5')", "School", Program.school.schoolType ?? "",
+                "ChildID,Language,No,Name,Class,Final,Adjust,Cass,Tests,Task 1,Task 2,Sub Total,Test,Sub Total"))
                 return false;
-            for (int term = 1; term <= 4; term++)
+            // The four terms, then the year and promotion marks that the schedules choose by name.
+            foreach (string term in new[] { "Term 1", "Term 2", "Term 3", "Term 4", "Year Mark", "Promotion Mark" })
             {
-                if (!UserControlMod.executeDBCommand("INSERT INTO listOfTerms_table (termName_str) VALUES (@p0)", "School", "Term " + term))
+                if (!UserControlMod.executeDBCommand("INSERT INTO listOfTerms_table (termName_str) VALUES (@p0)", "School", term))
                     return false;
             }
             return true;

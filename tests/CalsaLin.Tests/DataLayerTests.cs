@@ -31,7 +31,7 @@ namespace CalsaLin.Tests
             Assert.True(new DataAccessSettings().setupDataAccessSettings());
             Assert.Equal("Test School", Program.schoolName);
             Assert.Equal("Primary", Program.school.schoolType);
-            Assert.Equal(new[] { "Term 1", "Term 2", "Term 3", "Term 4" }, Program.termListArray.ConvertAll(t => t.termNameString));
+            Assert.Equal(new[] { "Term 1", "Term 2", "Term 3", "Term 4", "Year Mark", "Promotion Mark" }, Program.termListArray.ConvertAll(t => t.termNameString));
             Assert.Equal(DateTime.Today.Month <= 3 ? 0 : (DateTime.Today.Month - 1) / 3, Program.tempTermListInt);
         }
 

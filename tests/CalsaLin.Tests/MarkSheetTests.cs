@@ -40,29 +40,6 @@ namespace CalsaLin.Tests
             return sheet;
         }
 
-        private static void type(pnlMarkSheet sheet, int col, int row, string text)
-        {
-            DataGridView grid = sheet.dataGridView;
-            grid.CurrentCell = grid[col, row];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
-        }
-
-        // Clicks Save and closes the message box it shows.
-        private static void clickSave(pnlMarkSheet sheet, Form host)
-        {
-            Timer closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form != host) { closer.Stop(); form.Close(); return; }
-            };
-            closer.Start();
-            sheet.tsbSave.PerformClick();
-            closer.Stop();
-        }
-
         [Fact]
         public void MarksTypedAndSavedAreThereWhenTheSheetOpensAgain()
         {
@@ -70,22 +47,22 @@ namespace CalsaLin.Tests
             {
                 pnlMarkSheet sheet = openSheet(host);
                 Assert.Equal(3, sheet.dataGridView.RowCount);
-                type(sheet, task1, 0, "20");
-                type(sheet, task2, 0, "30");
-                type(sheet, 7, 0, "50");
-                type(sheet, test, 0, "40");
-                type(sheet, 9, 0, "50");
-                type(sheet, 10, 0, "75");
-                type(sheet, 11, 0, "25");
-                type(sheet, finalMark, 0, "100");
-                type(sheet, task1, 1, "15");
-                type(sheet, task2, 1, "ab");
-                type(sheet, test, 1, "20");
+                Screens.type(sheet, task1, 0, "20");
+                Screens.type(sheet, task2, 0, "30");
+                Screens.type(sheet, 7, 0, "50");
+                Screens.type(sheet, test, 0, "40");
+                Screens.type(sheet, 9, 0, "50");
+                Screens.type(sheet, 10, 0, "75");
+                Screens.type(sheet, 11, 0, "25");
+                Screens.type(sheet, finalMark, 0, "100");
+                Screens.type(sheet, task1, 1, "15");
+                Screens.type(sheet, task2, 1, "ab");
+                Screens.type(sheet, test, 1, "20");
                 Assert.False(Program.isWorkSaved);
                 // 15 of 20 (the absent task counts for nothing) gives 38 of 50 and 57 of 75; the test
                 // gives 25 of 50 and 12 of 25; 57 + 12 is the final mark.
                 Assert.Equal("69", sheet.dataGridView[finalMark, 1].Value);
-                clickSave(sheet, host);
+                Screens.clickSave(sheet);
                 Assert.True(Program.isWorkSaved);
             }
 
@@ -112,8 +89,10 @@ namespace CalsaLin.Tests
             {
                 DataGridView grid = openSheet(host).dataGridView;
                 Assert.Equal(14, grid.ColumnCount);
-                Assert.Equal("Task 1", grid.Columns[task1].HeaderText);
-                Assert.Equal("Final", grid.Columns[finalMark].HeaderText);
+                // Final, adjust, cass and tests come first, in mark1 to mark4, then the tasks.
+                Assert.Equal("Final", grid.Columns[5].HeaderText);
+                Assert.Equal("Tests", grid.Columns[8].HeaderText);
+                Assert.Equal("Task 1", grid.Columns[9].HeaderText);
                 Assert.Equal(3, grid.RowCount);
             }
         }
@@ -125,9 +104,9 @@ namespace CalsaLin.Tests
             using (Form host = new Form())
             {
                 pnlMarkSheet sheet = openSheet(host);
-                type(sheet, task1, 0, "20");
-                type(sheet, task1, 1, "15");
-                clickSave(sheet, host);
+                Screens.type(sheet, task1, 0, "20");
+                Screens.type(sheet, task1, 1, "15");
+                Screens.clickSave(sheet);
             }
             Assert.Equal(0, Convert.ToInt32(UserControlMod.getSingleValueDB("SELECT COUNT(*) FROM mark_bin_table", "School")));
             Assert.Equal(0, Convert.ToInt32(UserControlMod.getSingleValueDB("SELECT COUNT(*) FROM maxMark_bin_table", "School")));
