@@ -46,8 +46,9 @@ namespace CalsaLin.CMM {
                         // The promotion term averages the whole-year tables directly. Every other
                         // term is computed from the raw term marks.
                         if (Program.XTerm.termNameString.Equals("Promotion Mark")) {
-                            // FINAL reads the promotion table at term 6, CASS reads the year mark
-                            // table at term 5, and TEST/EXAM reads the final mark table at term 4.
+                            // FINAL reads the promotion table and CASS the year mark table, both at
+                            // term 6 where the schedules read them; TEST/EXAM reads the final mark
+                            // table at term 4.
                             dataGridView[1, dataGridView.Rows.Count - 1].Value = CalsaLin.MainClass.UserControlMod.getSingleValueDB(this.FinalFillFinalSqlString(current.subjectNumberInteger, i), "School");
                             dataGridView[2, dataGridView.Rows.Count - 1].Value = CalsaLin.MainClass.UserControlMod.getSingleValueDB(this.FinalFillSbaSqlString(current.subjectNumberInteger, i), "School");
                             dataGridView[3, dataGridView.Rows.Count - 1].Value = CalsaLin.MainClass.UserControlMod.getSingleValueDB(this.FinalFillExamSqlString(current.subjectNumberInteger, i), "School");
@@ -136,7 +137,7 @@ namespace CalsaLin.CMM {
                 subject_id_int,
                 ") AS exp1 FROM ",
                 text,
-                " WHERE (term_id_int = 5) AND (gradeNum_int = ",
+                " WHERE (term_id_int = 6) AND (gradeNum_int = ",
                 gradeNum_int,
                 ") AND (child_status_int <> 0)"
             });

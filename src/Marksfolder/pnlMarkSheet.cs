@@ -276,6 +276,11 @@ namespace CalsaLin.Marksfolder
                 }
             }
             saveAverages();
+            if (!saveFinalMarks())
+            {
+                MessageBox.Show("Could not save the final marks for the reports");
+                return false;
+            }
             return true;
         }
 
@@ -354,6 +359,115 @@ namespace CalsaLin.Marksfolder
             if (average == null || average is DBNull)
                 return "";
             return Convert.ToString(Convert.ToInt32(average));
+        }
+
+        #endregion
+
+        #region Final marks
+
+        /// <summary>
+        /// Hands each child's final mark on to the tables that the schedules and reports read: the
+        /// child's row of the term (Term 1 to 4 in finalMark_bin_table; Year Mark and Promotion
+        /// Mark in yearMark_bin_table and promoMark_bin_table, both under term 6 where the
+        /// schedules read them), column s and the subject number, with finalMark1 the child's
+        /// average over the subjects in the row. Then whether the child passed the term, the
+        /// child's master comment and the grade's count of finals at each level.
+        /// </summary>
+        private bool saveFinalMarks()
+        {
+            string table = "finalMark_bin_table";
+            int binTermId = Program.XTerm.termNumberInteger;
+            if (Program.XTerm.termNameString.Equals("Year Mark"))
+            {
+                table = "yearMark_bin_table";
+                binTermId = 6;
+            }
+            else if (Program.XTerm.termNameString.Equals("Promotion Mark"))
+            {
+                table = "promoMark_bin_table";
+                binTermId = 6;
+            }
+            int termId = Program.XTerm.termNumberInteger;
+            int subject = Program.XSub.subjectNumberInteger;
+            for (int row = 1; row < dataGridView1.RowCount; row++)
+            {
+                int childId = Convert.ToInt32(dataGridView1[0, row].Value);
+                int final;
+                bool hasFinal = int.TryParse(Convert.ToString(dataGridView1[Program.XBook.mbkFinalMarkLoc, row].Value), out final);
+                if (!saveChildColumn(table, "s" + subject, hasFinal ? (object)final : DBNull.Value, childId, binTermId))
+                    return false;
+
+                DataSet ds = new DataSet();
+                UserControlMod.queryDB("SELECT * FROM " + table + " WHERE child_id_int = @p0 AND term_id_int = @p1", "finals", ref ds, "School", childId, binTermId);
+                int sum = 0, count = 0, pass = 1;
+                foreach (DataRow finals in ds.Tables["finals"].Rows)
+                {
+                    for (int s = 1; s <= 40; s++)
+                    {
+                        int mark;
+                        if (int.TryParse(Convert.ToString(finals["s" + s]), out mark))
+                        {
+                            sum += mark;
+                            count++;
+                            if (level(mark) == 1)
+                                pass = 0;
+                        }
+                    }
+                }
+                if (!UserControlMod.executeDBCommand("UPDATE " + table + " SET finalMark1 = @p0 WHERE child_id_int = @p1 AND term_id_int = @p2", "School",
+                        count > 0 ? (object)Convert.ToInt32((decimal)sum / count) : DBNull.Value, childId, binTermId)
+                    || !UserControlMod.updateElseInsert("UPDATE promotion_table SET pass = @p0 WHERE child_id_int = @p1 AND term_id_int = @p2",
+                        "INSERT INTO promotion_table (child_id_int, term_id_int, pass) VALUES (@p1, @p2, @p0)", "School", pass, childId, termId))
+                    return false;
+
+                // The master comment with the highest percentage (a code in the junior grades) not
+                // above the child's final, in the child's language.
+                object comment = hasFinal ? UserControlMod.getSingleValueDB("SELECT TOP 1 comment FROM commentsSubject" + subject +
+                        " WHERE gradeNo = @p0 AND term_no = @p1 AND language_int = @p2 AND comment_percentage <= @p3 ORDER BY comment_percentage DESC", "Settings",
+                        Program.XGrade.gradeNumberInteger, termId, Convert.ToInt32(dataGridView1[1, row].Value), final) : null;
+                if (!saveChildColumn("comment_bin_table", "c" + subject, comment ?? DBNull.Value, childId, termId))
+                    return false;
+            }
+
+            int[] levels = new int[8];
+            DataSet gradeDS = new DataSet();
+            UserControlMod.queryDB("SELECT s" + subject + " AS final FROM " + table + " WHERE gradeNum_int = @p0 AND term_id_int = @p1 AND child_status_int <> 0",
+                    "grade", ref gradeDS, "School", Program.XGrade.gradeNumberInteger, binTermId);
+            foreach (DataRow gradeRow in gradeDS.Tables["grade"].Rows)
+            {
+                int mark;
+                if (int.TryParse(Convert.ToString(gradeRow["final"]), out mark) && level(mark) > 0)
+                    levels[level(mark)]++;
+            }
+            return UserControlMod.updateElseInsert("UPDATE departmentAnalysis_table SET n1 = @p3, n2 = @p4, n3 = @p5, n4 = @p6, n5 = @p7, n6 = @p8, n7 = @p9, total = @p10"
+                    + " WHERE gradeNum_int = @p0 AND subject_id_int = @p1 AND term_id_int = @p2",
+                    "INSERT INTO departmentAnalysis_table (gradeNum_int, subject_id_int, term_id_int, n1, n2, n3, n4, n5, n6, n7, total)"
+                    + " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", "School",
+                    Program.XGrade.gradeNumberInteger, subject, termId, levels[1], levels[2], levels[3], levels[4], levels[5], levels[6], levels[7],
+                    levels[1] + levels[2] + levels[3] + levels[4] + levels[5] + levels[6] + levels[7]);
+        }
+
+        /// <summary>
+        /// The achievement level 1 to 7 of a final mark; the junior grades' finals are levels
+        /// already. 0 for a junior final outside 1 to 7.
+        /// </summary>
+        private static int level(int final)
+        {
+            if (UserControlMod.isJunior())
+                return final >= 1 && final <= 7 ? final : 0;
+            return Convert.ToInt32(UserControlMod.departmentCodes(Convert.ToString(final)));
+        }
+
+        /// <summary>
+        /// Sets one column of the child's row of the term, or adds the row with the grade, status
+        /// and language that child_table holds for the child.
+        /// </summary>
+        private static bool saveChildColumn(string table, string column, object value, int childId, int termId)
+        {
+            return UserControlMod.updateElseInsert("UPDATE " + table + " SET " + column + " = @p0 WHERE child_id_int = @p1 AND term_id_int = @p2",
+                    "INSERT INTO " + table + " (child_id_int, gradeNum_int, gradeName_str, term_id_int, child_status_int, child_Language_int, " + column + ")"
+                    + " SELECT child_id_int, gradeNum_int, gradeName_str, @p2, child_status_int, child_Language_int, @p0 FROM child_table WHERE child_id_int = @p1",
+                    "School", value, childId, termId);
         }
 
         #endregion

@@ -37,11 +37,12 @@ namespace CalsaLin.Tests
             panel = Screens.mainPanel;
             host.Controls.Add(panel);
             host.Show();
-            Program.termListArray = new List<ListClassTerm> { new ListClassTerm(1, "Term 1"), new ListClassTerm(2, "Term 2"), new ListClassTerm(6, "Promotion Mark") };
+            Program.termListArray = new List<ListClassTerm> { new ListClassTerm(1, "Term 1"), new ListClassTerm(2, "Term 2"), new ListClassTerm(3, "Term 3"),
+                new ListClassTerm(4, "Term 4"), new ListClassTerm(5, "Year Mark"), new ListClassTerm(6, "Promotion Mark") };
             Program.gradeListArray = new List<ListClassGrade> { new ListClassGrade(5, "A", 0, "5A"), new ListClassGrade(6, "A", 0, "6A"), new ListClassGrade(7, "A", 0, "7A"),
                 new ListClassGrade(7, "B", 0, "7B"), new ListClassGrade(8, "A", 0, "8A"), new ListClassGrade(9, "A", 0, "9A"), new ListClassGrade(10, "A", 0, "10A") };
             Program.subjectListArray = new List<ListClassSubject> { new ListClassSubject(1, 6, 0, "First Language", "Eerste Taal", "", 1, 0, 0),
-                new ListClassSubject(4, 6, 0, "Maths", "Wiskunde", "", 2, 0, 0) };
+                new ListClassSubject(4, 6, 0, "Maths", "Wiskunde", "", 2, 0, 0), new ListClassSubject(5, 6, 0, "Science", "Wetenskap", "", 3, 0, 0) };
             Program.tempTermListInt = 0;
             Program.tempGradeListInt = 0;
             Program.cmbTermPartInt = 0;
@@ -113,14 +114,18 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
-        public void PrintDepartmentSchedulesOfASeniorClassOpenTheSeniorScheduleOfTheTermChosen()
+        public void PrintDepartmentSchedulesListTheFinalsSavedForTheTermChosenAndThePromotionMarks()
         {
-            int smit = addChild(8, "8A", "Smit", "M");
-            addMarks("finalMark_bin_table", smit, 8, 2, 61, 64);
-            addMarks("finalMark_bin_table", addChild(8, "8A", "Adams", "F"), 8, 1, 50, 50);
+            addChild(8, "8A", "Smit", "M");
+            addChild(8, "8A", "Adams", "F");
+            Screens.saveFinals(main, 3, "8A", "Science", false, 55, 61);
+            Screens.saveFinals(main, 5, "8A", "Science", false, 58, 70);
             UserControl pad = Screens.menu(main, "printDepartmentSchedulesToolStripMenuItem_Click");
-            var form = modal<frmPrintDepartmentScheduleSenior>(() => open(pad, "8A", 1));
-            Assert.Equal(new[] { "Smit Jo" }, rows<DepartmentScheduleClass>(form).Select(r => r.fullName));
+            var term4 = modal<frmPrintDepartmentScheduleSenior>(() => open(pad, "8A", 3));
+            Assert.Equal(new[] { "Adams Jo 55", "Smit Jo 61" }, rows<DepartmentScheduleClass>(term4).Select(r => r.fullName + " " + r.sub4));
+            pad = Screens.menu(main, "printDepartmentSchedulesToolStripMenuItem_Click");
+            var promotion = modal<frmPrintDepartmentScheduleSenior>(() => open(pad, "8A", 5));
+            Assert.Equal(new[] { "58", "70" }, rows<DepartmentScheduleClass>(promotion).Select(r => r.sub4));
         }
 
         [Fact]
@@ -136,13 +141,15 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
-        public void ChildrenInNeedOfSupportOfTheWholeGradeAreThoseWhoDidNotPass()
+        public void ChildrenInNeedOfSupportOfTheWholeGradeAreThoseWithAFinalBelow30()
         {
-            string pass = "INSERT INTO promotion_table (child_id_int, term_id_int, pass) VALUES (@p0, 1, @p1)";
-            UserControlMod.executeDBCommand(pass, "School", addChild(6, "6A", "Botha", "F"), 0);
-            UserControlMod.executeDBCommand(pass, "School", addChild(6, "6A", "Adams", "F"), 1);
-            UserControlMod.executeDBCommand(pass, "School", addChild(6, "6B", "Cloete", "M"), 0);
-            UserControlMod.executeDBCommand(pass, "School", addChild(5, "5A", "Dlamini", "M"), 0);
+            addChild(6, "6A", "Botha", "F");
+            addChild(6, "6A", "Adams", "F");
+            addChild(6, "6B", "Cloete", "M");
+            addChild(5, "5A", "Dlamini", "M");
+            // The whole grade's sheet: Adams, Botha, Cloete.
+            Screens.saveFinals(main, 0, "6A", "Maths", true, 60, 25, 29);
+            Screens.saveFinals(main, 0, "5A", "Maths", false, 10);
             UserControl pad = Screens.menu(main, "childrenInNeedOfSupportToolStripMenuItem1_Click");
             ((CheckBox)Screens.field(pad, "chkboxShowAllClasses")).Checked = true;
             open(pad, "6A");
@@ -166,6 +173,37 @@ namespace CalsaLin.Tests
             // mark that is not a number is left out.
             Assert.Equal(new object[] { "Maths", "70", "5" }, new[] { grade5[0, 1].Value, grade5[1, 1].Value, grade5[2, 1].Value });
             Assert.Equal("", grade5[1, 0].Value);
+        }
+
+        [Fact]
+        public void SubjectAveragesShowTheAveragesOfTheFinalsSavedOnTheMarkSheet()
+        {
+            addChild(5, "5A", "Smit", "M");
+            addChild(5, "5A", "Adams", "F");
+            Screens.saveFinals(main, 0, "5A", "Maths", false, 60, 80);
+            open(Screens.menu(main, "subjectAveragesByGradeToolStripMenuItem_Click"), "5A");
+            DataGridView grade5 = (DataGridView)((cmmPage)Screens.current).TabControl1.TabPages[1].Controls["DGV1"];
+            // FINAL, CASS and TEST/EXAM: the tests alone make the final.
+            Assert.Equal(new object[] { "Maths", "70", "", "70" }, new[] { grade5[0, 1].Value, grade5[1, 1].Value, grade5[2, 1].Value, grade5[3, 1].Value });
+        }
+
+        [Fact]
+        public void SummaryStatisticsCountTheGradesFinalsAtEachLevel()
+        {
+            Assert.True(UserControlMod.executeDBCommand("INSERT INTO listOfSubjects_table (subject_id_int, phaseAccess_int, packageSubject_int, subjectNameEnglish_str, "
+                + "subjectNameAfrikaans_str, linkedSubjectId_csv, subjectPrintOrder_int, SBA_Mark_int, Exam_Mark_int) VALUES (4, 6, 0, 'Maths', 'Wiskunde', '', 2, 0, 0)", "School"));
+            foreach (string surname in new[] { "Adams", "Botha", "Cloete", "Dlamini" })
+                addChild(5, "5A", surname, "F");
+            Screens.saveFinals(main, 0, "5A", "Maths", false, 25, 65, 69, 85);
+            // Saved again with one final changed: the counts are the sheet's as it now stands.
+            Screens.saveFinals(main, 0, "5A", "Maths", false, 25, 65, 69, 45);
+            UserControl pad = Screens.menu(main, "departmentSummaryStatisticsToolStripMenuItem_Click");
+            frmChooseAnalysisPrint chooser = modal<frmChooseAnalysisPrint>(() => open(pad, "5A"));
+            ((RadioButton)chooser.Controls.Find("rbGrade5", true).Single()).Checked = true;
+            frmAnalysisPrint report = modal<frmAnalysisPrint>(() => typeof(frmChooseAnalysisPrint).GetMethod("btnPrintSelection_Click",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(chooser, new object[] { null, EventArgs.Empty }));
+            rptClassInterStats maths = rows<rptClassInterStats>(report).First(r => r.termName == "1");
+            Assert.Equal(new[] { 1, 0, 1, 0, 2, 0, 0, 4 }, new[] { maths.code1, maths.code2, maths.code3, maths.code4, maths.code5, maths.code6, maths.code7, maths.totalCount });
         }
 
         [Fact]
@@ -198,11 +236,13 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
-        public void NewClassListsDealTheGradesChildrenToTheNextGradesClasses()
+        public void NewClassListsDealTheGradesChildrenToTheNextGradesClassesByYearMark()
         {
-            addMarks("yearMark_bin_table", addChild(6, "6A", "Botha", "F"), 6, 5, 0, 80);
-            addMarks("yearMark_bin_table", addChild(6, "6B", "Adams", "F"), 6, 5, 0, 60);
-            addMarks("yearMark_bin_table", addChild(6, "6A", "Cloete", "M"), 6, 5, 0, 70);
+            addChild(6, "6A", "Botha", "F");
+            addChild(6, "6B", "Adams", "F");
+            addChild(6, "6A", "Cloete", "M");
+            // The year mark sheet of the whole grade: Adams, Botha, Cloete.
+            Screens.saveFinals(main, 4, "6A", "Maths", true, 60, 80, 70);
             open(Screens.menu(main, "buildNewClassListForNextYearToolStripMenuItem1_Click"), "6A");
             UserControl screen = Screens.current;
             TabControl tabs = (TabControl)Screens.field(screen, "tabControl1");
@@ -252,20 +292,23 @@ namespace CalsaLin.Tests
         [Fact]
         public void MasterSheetsOpenTheFullScheduleOfTheClass()
         {
-            addMarks("finalMark_bin_table", addChild(5, "5A", "Smit", "M"), 5, 1, 61, 64);
+            addChild(5, "5A", "Smit", "M");
+            Screens.saveFinals(main, 0, "5A", "First Language", false, 61);
+            Screens.saveFinals(main, 0, "5A", "Maths", false, 64);
             UserControl pad = Screens.menu(main, "masterSheetsToolStripMenuItem_Click");
             var form = modal<frmPrintLandaTraCenters>(() => open(pad, "5A"));
             Assert.Equal(new[] { "61", "64" }, rows<printClassLandaTraReportCenters>(form).Select(r => new[] { r.t1m1, r.t1m2 }).Single());
         }
 
         [Fact]
-        public void BlueFilesOpenWithTheClasssChildren()
+        public void BlueFilesOpenWithTheClasssChildrenAndTheirFinals()
         {
-            addMarks("finalMark_bin_table", addChild(5, "5A", "Smit", "M"), 5, 1, 61, 64);
+            addChild(5, "5A", "Smit", "M");
             addChild(5, "5B", "Adams", "F");
+            Screens.saveFinals(main, 0, "5A", "Maths", false, 64);
             UserControl pad = Screens.menu(main, "printBlueFilesToolStripMenuItem_Click");
             var form = modal<frmPrintBlueFiles>(() => open(pad, "5A"));
-            Assert.Equal(new[] { "Smit" }, rows<printClassBlueFiles>(form).Select(r => r.childSurname));
+            Assert.Equal(new[] { "Smit 64%  5" }, rows<printClassBlueFiles>(form).Select(r => r.childSurname + " " + r.t1m1));
         }
     }
 }

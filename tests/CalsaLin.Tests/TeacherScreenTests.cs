@@ -237,6 +237,54 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
+        public void ViewCommentsShowsTheMasterCommentThatEachChildsSavedFinalEarns()
+        {
+            addChild("Botha", "Piet", "6A");
+            addChild("Adams", "Ann", "6A");
+            string master = "INSERT INTO commentsSubject4 (gradeNo, term_no, comment_percentage, language_int, comment) VALUES (6, 1, @p0, @p1, @p2)";
+            Assert.True(UserControlMod.executeDBCommand(master, "Settings", 0, 0, "Keep trying"));
+            Assert.True(UserControlMod.executeDBCommand(master, "Settings", 50, 0, "Good work"));
+            Assert.True(UserControlMod.executeDBCommand(master, "Settings", 70, 0, "Excellent"));
+            Assert.True(UserControlMod.executeDBCommand(master, "Settings", 60, 1, "Goeie werk"));
+            Screens.saveFinals(main, 0, "6A", "Maths", false, 65, 70);
+            // The watchdog may have closed the sheet's "saved" message first.
+            dialogs.Clear();
+
+            UserControl screen = open("viewCommentsToolStripMenuItem_Click", 1, "6A", "Maths");
+
+            // Adams 65, Botha 70: the highest percentage not above the final, in their language.
+            Assert.Equal(new[] { "Good work", "Excellent" }, column((DataGridView)Screens.field(screen, "dgvComments"), "Comment"));
+        }
+
+        [Fact]
+        public void ATaskAddedByCustomiseMarkbookLeavesTheTotalsAndTheFinalInTheirColumns()
+        {
+            addChild("Botha", "Piet", "6A");
+            UserControl custom = open("customiseMarkbookToolStripMenuItem_Click", 1, "6A", "Maths");
+            // A new cass task after the Sub Total of the default book's tasks (column 11).
+            typeof(CustomiseMarkbook.pnlCustomMarkbook).GetField("colNum", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(custom, 11);
+            typeof(CustomiseMarkbook.pnlCustomMarkbook).GetMethod("newSbaTask", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(custom, null);
+            ((Button)Screens.field(custom, "btnSave")).PerformClick();
+            Assert.Contains(dialogs, d => d.Contains("Successfully saved the markbook"));
+            dialogs.Clear();
+
+            Marksfolder.pnlMarkSheet sheet = (Marksfolder.pnlMarkSheet)open("assessmentSheetsToolStripMenuItem_Click", 1, "6A", "Maths");
+            Assert.Equal("New Column", sheet.dataGridView.Columns[12].HeaderText);
+            string[] max = { "100", null, "50", "50", "10", "10", "20", "10", "20", "100", "100" };
+            string[] marks = { null, null, null, null, "10", "10", null, "4", null, "50", null };
+            for (int i = 0; i < max.Length; i++)
+            {
+                if (max[i] != null)
+                    Screens.type(sheet, 5 + i, 0, max[i]);
+                if (marks[i] != null)
+                    Screens.type(sheet, 5 + i, 1, marks[i]);
+            }
+            // Tasks 20 of 20 and 8 of 20 make the cass 35 of 50, the test 25 of 50: the final is 60.
+            Assert.Equal(new object[] { "60", null, "35", "25", "20", "8", "50" },
+                new[] { 5, 6, 7, 8, 11, 13, 15 }.Select(c => sheet.dataGridView[c, 1].Value));
+        }
+
+        [Fact]
         public void SpecialJuniorReportsShowTheCommentsOfTheJuniorClass()
         {
             Program.gradeListArray.Add(new ListClassGrade(2, "A", 0, "2A"));
