@@ -22,12 +22,13 @@ namespace CalsaLin.LaunchPad
             cmbSubject.Visible = false;
             btnOpen.Text = "Open";
             txtComments.Text = "";
-            chkboxShowAllClasses.Visible = false;
+            chkboxShowAllClasses.Visible = true;
         }
 
         protected override void goLaunchWindow()
         {
-            frmMain.replaceScreen(new EditDisability());
+            // Checked lists the whole grade instead of only the chosen class.
+            frmMain.replaceScreen(new EditDisability(chkboxShowAllClasses.Checked));
         }
     }
 }

@@ -9,7 +9,8 @@ using CalsaLin;
 namespace CalsaLin.Lists
 {
     /// <summary>
-    /// Lists the active pupils of the current class with their disability number from
+    /// Lists the active pupils of the school (from the menu), or of the grade or class chosen on
+    /// DisabilityPnlPad, with their class and their disability number from
     /// child_table.child_disability_int. The disability column can be edited and saved back.
     /// </summary>
     public class EditDisability : UserControl
@@ -19,11 +20,22 @@ namespace CalsaLin.Lists
         private Button btnPrint;
         private Button btnSave;
 
+        /// <summary>
+        /// Null lists every class of the school; true the whole grade of Program.XGrade, false
+        /// only its class.
+        /// </summary>
+        private bool? viewWholeGrade = null;
+
         private IContainer components = null;
 
         public EditDisability()
         {
             InitializeComponent();
+        }
+
+        public EditDisability(bool showAll) : this()
+        {
+            viewWholeGrade = showAll;
         }
 
         /// <summary>
@@ -54,6 +66,11 @@ namespace CalsaLin.Lists
             dgvDisability.Columns["no"].FillWeight = 1;
             dgvDisability.Columns["no"].ReadOnly = true;
 
+            dgvDisability.Columns.Add("gradeName_str", "Class");
+            dgvDisability.Columns["gradeName_str"].FillWeight = 1;
+            dgvDisability.Columns["gradeName_str"].MinimumWidth = 50;
+            dgvDisability.Columns["gradeName_str"].ReadOnly = true;
+
             dgvDisability.Columns.Add("child_surname_str", "Child Surname");
             dgvDisability.Columns["child_surname_str"].FillWeight = 1;
             dgvDisability.Columns["child_surname_str"].MinimumWidth = 200;
@@ -70,12 +87,24 @@ namespace CalsaLin.Lists
         protected void fillDataGrid()
         {
             // read from the database
-            string queryStr = "SELECT child_id_int, child_surname_str, child_known_as_str, child_disability_int FROM child_table WHERE (gradeName_str = @p0) AND (child_status_int <> 0) ORDER BY child_surname_str, child_known_as_str";
+            string queryStr = "SELECT child_id_int, gradeName_str, child_surname_str, child_known_as_str, child_disability_int FROM child_table WHERE (child_status_int <> 0)";
+            object[] values = new object[0];
+            if (viewWholeGrade == true)
+            {
+                queryStr += " AND (gradeNum_int = @p0)";
+                values = new object[] { Program.XGrade.gradeNumberInteger };
+            }
+            else if (viewWholeGrade == false)
+            {
+                queryStr += " AND (gradeName_str = @p0)";
+                values = new object[] { Program.XGrade.gradeNameString };
+            }
+            queryStr += " ORDER BY gradeName_str, child_surname_str, child_known_as_str";
 
             DataSet dtSet = new DataSet();
 
             // If the query fails, the grid stays empty and no message is shown.
-            if (UserControlMod.queryDB(queryStr, "nameList", ref dtSet, "School", "" + Program.XGrade.gradeNameString) == true)
+            if (UserControlMod.queryDB(queryStr, "nameList", ref dtSet, "School", values) == true)
             {
                 for (int h = 0; h < dtSet.Tables["nameList"].Rows.Count; h++)
                 {
@@ -87,6 +116,7 @@ namespace CalsaLin.Lists
                     // add child number
                     dgvDisability["no", h].Value = Convert.ToString(h + 1);
 
+                    dgvDisability["gradeName_str", h].Value = Convert.ToString(dtSet.Tables["nameList"].Rows[h]["gradeName_str"]);
                     dgvDisability["child_surname_str", h].Value = Convert.ToString(dtSet.Tables["nameList"].Rows[h]["child_surname_str"]);
                     dgvDisability["child_known_as_str", h].Value = Convert.ToString(dtSet.Tables["nameList"].Rows[h]["child_known_as_str"]);
 
@@ -134,7 +164,7 @@ namespace CalsaLin.Lists
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            string title = "Disabilities : " + Program.XGrade.gradeNameString;
+            string title = "Disabilities : " + (viewWholeGrade == null ? Program.schoolName : viewWholeGrade == true ? "Grade " + Program.XGrade.gradeNumberInteger : Program.XGrade.gradeNameString);
             UserControlMod.printMarkBook(ref dgvDisability, title, false);
         }
 

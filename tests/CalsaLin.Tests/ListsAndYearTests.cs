@@ -74,16 +74,27 @@ namespace CalsaLin.Tests
         {
             int botha = child("4A", "Botha"), smit = child("4A", "Smit");
             child("4B", "Other");
-            Program.XGrade = Program.gradeListArray[0];
             UserControl screen = open("editDisabilitiesToolStripMenuItem_Click");
             DataGridView grid = gridOf(screen, "dgvDisability");
-            Assert.Equal(new[] { "Botha", "Smit" }, column(grid, "child_surname_str"));
+            Assert.Equal(new[] { "Botha", "Smit", "Other" }, column(grid, "child_surname_str"));
             grid["child_disability_int", 0].Value = "7";
             grid["child_disability_int", 1].Value = "x";
             answering(() => click(screen, "btnSave"));
 
             Assert.Equal(7, Convert.ToInt32(childValue("child_disability_int", botha)));
             Assert.Equal(0, Convert.ToInt32(childValue("child_disability_int", smit)));
+        }
+
+        [Fact]
+        public void EditDisabilitiesListsTheSchoolFromTheMenuAndTheWholeGradeFromItsPad()
+        {
+            child("5A", "Venter"); child("4B", "Smit"); child("4A", "Botha");
+            Program.XGrade = null;
+            Assert.Equal(new[] { "4A", "4B", "5A" }, column(gridOf(open("editDisabilitiesToolStripMenuItem_Click"), "dgvDisability"), "gradeName_str"));
+            UserControl pad = open("disabilitiesByClassOrGradeToolStripMenuItem_Click");
+            ((CheckBox)Screens.field(pad, "chkboxShowAllClasses")).Checked = true;
+
+            Assert.Equal(new[] { "Botha", "Smit" }, column(gridOf(openPad(pad, "4B"), "dgvDisability"), "child_surname_str"));
         }
 
         [Fact]
