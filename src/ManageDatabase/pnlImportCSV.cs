@@ -25,8 +25,9 @@ namespace CalsaLin.ManageDatabase
 	/// "A" is Afrikaans (1), one that starts with "E" English (2); an empty one takes the class's.
 	/// Lines that cannot be read are skipped and counted.
 	///
-	/// On the setup route the databases are created first; then, as on the manual route, the
-	/// classes go to listOfGrades_table, the children to child_table and the settings are loaded.
+	/// On the setup route the databases are created first; then the new classes go to
+	/// listOfGrades_table (a class that is there already keeps its details, and its children take
+	/// them), the children to child_table and the settings are loaded.
 	/// </summary>
 	public class pnlImportCSV : UserControl
 	{
@@ -90,6 +91,8 @@ namespace CalsaLin.ManageDatabase
 			List<string[]> children = new List<string[]>();
 			Dictionary<string, ListClassGrade> classes = new Dictionary<string, ListClassGrade>();
 			int skipped = 0;
+			// The classes that are there already; the setup route starts a new database.
+			List<ListClassGrade> existing = _setupRoute ? new List<ListClassGrade>() : Program.gradeListArray;
 			string[] lines;
 			try {
 				lines = File.ReadAllLines(fileName);
@@ -111,7 +114,7 @@ namespace CalsaLin.ManageDatabase
 					continue;
 				}
 				if (!classes.ContainsKey(className)) {
-					ListClassGrade grade = pnlImportManualAll.readClass(className);
+					ListClassGrade grade = existing.Find(g => string.Equals(g.gradeNameString, className, StringComparison.OrdinalIgnoreCase)) ?? pnlImportManualAll.readClass(className);
 					if (grade == null) {
 						skipped++;
 						continue;
@@ -132,7 +135,7 @@ namespace CalsaLin.ManageDatabase
 				}
 			}
 			foreach (ListClassGrade grade in classes.Values) {
-				if (!grade.updateOrSaveYourself()) {
+				if (!existing.Contains(grade) && !grade.updateOrSaveYourself()) {
 					showError("The class " + grade.gradeNameString + " could not be saved.");
 					return false;
 				}

@@ -239,6 +239,18 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
+        public void AddChildrenUsingCsvFileKeepsTheDetailsOfAClassThatExists()
+        {
+            Assert.True(new ListClassGrade(4, "C", 2, "4C").saveYourself());
+            Assert.True(new DataAccessSettings().setupDataAccessSettings());
+            File.WriteAllLines(Program.appDataPath + Program.csvFileName, new[] { "Surname,Known as,First name,Class", "Nel,Sara,,4c" });
+            Assert.True(((ManageDatabase.pnlImportCSV)Screens.menu(main, "addChildrenUsingCsvFileToolStripMenuItem_Click")).importCSV());
+
+            Assert.Equal(1, Convert.ToInt32(UserControlMod.getSingleValueDB("SELECT COUNT(*) FROM listOfGrades_table WHERE gradeName_str = '4C' AND gradePostfix_str = 'C' AND gradeLang_int = 2", "School")));
+            Assert.Equal("4C C 2", UserControlMod.getSingleValueDB("SELECT gradeName_str || ' ' || gradePostfix_str || ' ' || child_Language_int FROM child_table", "School"));
+        }
+
+        [Fact]
         public void ImportReportFilesCopiesOnlyTheReportFiles()
         {
             string source = Program.appDataPath + "ReportFiles";
