@@ -1484,6 +1484,8 @@ namespace CalsaLin
             ChangeOverNewYear.ChangeOverDB chg = new ChangeOverNewYear.ChangeOverDB();
             if (chg.ChangeDB())
             {
+                // The new year's classes, for Allocate new year classes and every class list.
+                new ManageDatabase.DataAccessSettings().setupDataAccessSettings();
                 MessageBox.Show(chg.changeOverResult, "Successful change over database");
             }
             else

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Data.SqlServerCe;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 using CalsaLin.MainClass;
@@ -8,10 +10,12 @@ using CalsaLin.MainClass;
 namespace CalsaLin.ChangeOverNewYear
 {
     /// <summary>
-    /// After the change-over to a new year, moves the children of one class into their class for
-    /// the new year: the children ticked in the grid get the grade number, postfix, name and phase
-    /// of the class chosen in the "To" list, written into child_table (the grade also into their
-    /// marks and comments, through ListClassChild.changeChildGradeDB).
+    /// After the change-over to a new year, puts the children of one of last year's classes into
+    /// their class for the new year. Last year's children are read from the working database that
+    /// Start a new year keeps ("Old_" + Program.schoolDBName in Program.dbPath); each child ticked
+    /// in the grid is written into child_table of the new database with the details it had, its
+    /// child_id_int kept, and the grade number, postfix, name and phase of the class chosen in the
+    /// "To" list. A child who is there already is not offered again.
     /// </summary>
     public class AllocateNewYearClasses : UserControl
     {
@@ -22,6 +26,7 @@ namespace CalsaLin.ChangeOverNewYear
         System.Windows.Forms.DataGridView dgvChildren;
         System.Windows.Forms.Button btnMove;
         System.Windows.Forms.Button btnBack;
+        System.Windows.Forms.Label lblMessage;
 
         /// <summary> 
         /// Required designer variable.
@@ -55,6 +60,7 @@ namespace CalsaLin.ChangeOverNewYear
             this.dgvChildren = new System.Windows.Forms.DataGridView();
             this.btnMove = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
+            this.lblMessage = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvChildren)).BeginInit();
             this.SuspendLayout();
             // 
@@ -131,10 +137,20 @@ namespace CalsaLin.ChangeOverNewYear
             this.btnBack.UseVisualStyleBackColor = true;
             this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             // 
+            // lblMessage
+            // 
+            this.lblMessage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblMessage.ForeColor = System.Drawing.Color.Red;
+            this.lblMessage.Location = new System.Drawing.Point(12, 440);
+            this.lblMessage.Name = "lblMessage";
+            this.lblMessage.Size = new System.Drawing.Size(410, 30);
+            this.lblMessage.TabIndex = 7;
+            // 
             // AllocateNewYearClasses
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.btnBack);
             this.Controls.Add(this.btnMove);
             this.Controls.Add(this.dgvChildren);
@@ -158,14 +174,42 @@ namespace CalsaLin.ChangeOverNewYear
             InitializeComponent();
         }
 
+        // Last year's children, read from the working database.
+        private DataTable oldChildren = new DataTable("children");
+
         private void AllocateNewYearClasses_Load(object sender, EventArgs e)
         {
-            // The children still carry last year's class; the "From" list shows those classes.
-            DataSet classDS = new DataSet();
-            if (UserControlMod.queryDB("SELECT DISTINCT gradeName_str FROM child_table WHERE child_status_int > 0 ORDER BY gradeName_str",
-                "classes", ref classDS, "School"))
+            string workingDB = Program.dbPath + "Old_" + Program.schoolDBName;
+            if (!File.Exists(workingDB))
             {
-                foreach (DataRow row in classDS.Tables["classes"].Rows)
+                lblMessage.Text = "There is no working database (Old_" + Program.schoolDBName + ").\r\nRun Teacher, Start a new year first.";
+                btnMove.Enabled = false;
+                return;
+            }
+            DataSet oldDS = new DataSet();
+            try
+            {
+                using (SqlCeConnection con = new SqlCeConnection("Data Source=" + workingDB))
+                {
+                    con.Open();
+                    using (SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM child_table WHERE child_status_int > 0 ORDER BY gradeName_str, child_surname_str, child_known_as_str", con))
+                    using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(cmd))
+                    {
+                        adapter.Fill(oldDS, "children");
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                lblMessage.Text = "The working database could not be read.\r\n" + ex.Message;
+                btnMove.Enabled = false;
+                return;
+            }
+            oldChildren = oldDS.Tables["children"];
+            // The children still carry last year's class; the "From" list shows those classes.
+            foreach (DataRow row in oldChildren.Rows)
+            {
+                if (!cmbFromClass.Items.Contains(Convert.ToString(row["gradeName_str"])))
                 {
                     cmbFromClass.Items.Add(Convert.ToString(row["gradeName_str"]));
                 }
@@ -187,23 +231,24 @@ namespace CalsaLin.ChangeOverNewYear
         }
 
         /// <summary>
-        /// Lists the children in the "From" class, each with a Move tick box.
+        /// Lists the children in the "From" class who are not in the new database yet, each with a
+        /// Move tick box.
         /// </summary>
         private void fillChildren()
         {
-            DataSet childDS = new DataSet();
-            UserControlMod.queryDB("SELECT child_id_int, child_surname_str AS Surname, child_known_as_str AS Name, gradeName_str AS Class " +
-                "FROM child_table WHERE gradeName_str = @p0 AND child_status_int > 0 ORDER BY child_surname_str, child_known_as_str",
-                "children", ref childDS, "School", Convert.ToString(cmbFromClass.SelectedItem));
-            DataTable children = childDS.Tables["children"];
-            if (children == null)
+            DataTable children = new DataTable("children");
+            children.Columns.Add("Move", typeof(bool));
+            children.Columns.Add("child_id_int", typeof(int));
+            children.Columns.Add("Surname");
+            children.Columns.Add("Name");
+            children.Columns.Add("Class");
+            foreach (DataRow row in oldChildren.Rows)
             {
-                children = new DataTable("children");
-            }
-            children.Columns.Add("Move", typeof(bool)).SetOrdinal(0);
-            foreach (DataRow row in children.Rows)
-            {
-                row["Move"] = false;
+                if (Convert.ToString(row["gradeName_str"]) == Convert.ToString(cmbFromClass.SelectedItem)
+                    && UserControlMod.getSingleValueDB("SELECT child_id_int FROM child_table WHERE child_id_int = @p0", "School", row["child_id_int"]) == null)
+                {
+                    children.Rows.Add(false, row["child_id_int"], row["child_surname_str"], row["child_known_as_str"], row["gradeName_str"]);
+                }
             }
             dgvChildren.DataSource = children;
             if (dgvChildren.Columns.Contains("child_id_int"))
@@ -227,8 +272,7 @@ namespace CalsaLin.ChangeOverNewYear
             {
                 if (row["Move"] is bool && (bool)row["Move"])
                 {
-                    if (new ListClassChild().changeChildGradeDB(newGrade.gradeNumberInteger, newGrade.gradeNameString, newGrade.gradePostfix_str,
-                        Convert.ToInt32(row["child_id_int"])))
+                    if (copyChild(oldChildren.Select("child_id_int = " + Convert.ToInt32(row["child_id_int"]))[0], newGrade))
                     {
                         moved++;
                     }
@@ -236,6 +280,26 @@ namespace CalsaLin.ChangeOverNewYear
             }
             MessageBox.Show(moved + " children moved to " + newGrade.gradeNameString + ".");
             fillChildren();
+        }
+
+        /// <summary>
+        /// Inserts the child's child_table row of the working database into the new database, every
+        /// column as it was but the class: grade number, postfix, name and phase of newGrade.
+        /// </summary>
+        private bool copyChild(DataRow child, ListClassGrade newGrade)
+        {
+            string columns = "", values = "";
+            object[] parameters = child.ItemArray;
+            for (int c = 0; c < oldChildren.Columns.Count; c++)
+            {
+                columns += (c == 0 ? "" : ", ") + oldChildren.Columns[c].ColumnName;
+                values += (c == 0 ? "" : ", ") + "@p" + c;
+            }
+            parameters[oldChildren.Columns.IndexOf("gradeNum_int")] = newGrade.gradeNumberInteger;
+            parameters[oldChildren.Columns.IndexOf("gradePostfix_str")] = newGrade.gradePostfix_str ?? "";
+            parameters[oldChildren.Columns.IndexOf("gradeName_str")] = newGrade.gradeNameString;
+            parameters[oldChildren.Columns.IndexOf("phase_int")] = new ListClassPhase().getPhase_id(newGrade.gradeNumberInteger);
+            return UserControlMod.executeDBCommand("INSERT INTO child_table (" + columns + ") VALUES (" + values + ")", "School", parameters);
         }
 
         private void btnBack_Click(object sender, EventArgs e)

@@ -188,24 +188,26 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
-        public void AllocateNewYearClassesMovesTheTickedChildrenToTheNewClass()
+        public void AllocateNewYearClassesPutsLastYearsChildIntoTheNewYearsClassOnce()
         {
-            int botha = child("4A", "Botha"), smit = child("4A", "Smit");
-            allocate(1, "7A");
+            databaseFolder();
+            int botha = child("4A", "Botha"); child("5A", "Smit");
+            answering(() => open("startANewYearToolStripMenuItem1_Click"));
+            allocate(0, "5A");
 
-            Assert.Equal("7A", childValue("gradeName_str", smit));
-            Assert.Equal(7, Convert.ToInt32(childValue("gradeNum_int", smit)));
-            Assert.Equal(3, Convert.ToInt32(childValue("phase_int", smit)));
-            Assert.Equal("4A", childValue("gradeName_str", botha));
+            Assert.Equal("5A 5 2 4", UserControlMod.getSingleValueDB("SELECT gradeName_str || ' ' || gradeNum_int || ' ' || phase_int || ' ' || child_disability_int FROM child_table WHERE child_id_int = @p0", "School", botha));
+            Assert.Equal(0, ((DataTable)gridOf(Screens.current, "dgvChildren").DataSource).Rows.Count);
         }
 
         [Fact]
         public void AllocateNewYearClassesMovesNobodyWithoutANewClass()
         {
-            int botha = child("4A", "Botha");
+            databaseFolder();
+            child("4A", "Botha");
+            answering(() => open("startANewYearToolStripMenuItem1_Click"));
             allocate(0, null);
 
-            Assert.Equal("4A", childValue("gradeName_str", botha));
+            Assert.Equal(0, count("SELECT COUNT(*) FROM child_table"));
         }
 
         // Selects the class in the list, presses Edit and types the new name into the dialog.
