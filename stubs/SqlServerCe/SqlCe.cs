@@ -129,6 +129,7 @@ namespace System.Data.SqlServerCe
         private static readonly Regex top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex isnull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
         private static readonly Regex getdate = new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase);
+        private static readonly Regex avg = new Regex(@"\bAVG\s*\(([^()]*)\)", RegexOptions.IgnoreCase);
 
         internal static string Translate(string sql)
         {
@@ -137,6 +138,9 @@ namespace System.Data.SqlServerCe
             sql = text.Replace(sql, "$1 COLLATE NOCASE");
             sql = top.Replace(sql, "$1$3 LIMIT $2");
             sql = isnull.Replace(sql, "IFNULL(");
+            // SQL Server Compact averages an integer column as an integer; the program averages
+            // integer columns only.
+            sql = avg.Replace(sql, "CAST(AVG($1) AS INTEGER)");
             return getdate.Replace(sql, "datetime('now', 'localtime')");
         }
     }
