@@ -45,11 +45,12 @@ namespace CalsaLin.SchoolReports {
                         fillReportDetails();
                         fillParameters();
                         
-                        // For this school, phases other than Foundation and Pre-primary bind the
-                        // printClassNewSchoolReport list to the same binding source. Its report
+                        // For Dorvidor School, whose forms for phases other than Foundation and
+                        // Pre-primary fill reportList1 (see pnlPrintReportsPad), those phases bind
+                        // the printClassNewSchoolReport list to the same binding source. Its report
                         // file must therefore still use the data source name
                         // printClassSchoolReport.
-                        if (Program.schoolName.Equals("Maplecrest Academy"))
+                        if (Program.schoolName.Equals("Dorvidor School"))
                         {
                             if (Program.XPhase.phaseName_str.Equals("Foundation") || Program.XPhase.phaseName_str.Equals("Pre-primary"))
                             {

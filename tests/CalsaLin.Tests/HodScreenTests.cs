@@ -10,6 +10,7 @@ using CalsaLin.MainClass;
 using CalsaLin.PrintBlueFiles;
 using CalsaLin.PromotionSchedule;
 using CalsaLin.SchoolReports;
+using CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor;
 using CalsaLin.SchoolReports.SchoolCustomReports.Special_Valnetro;
 using CalsaLin.SummaryStatistics;
 using Microsoft.Reporting.WinForms;
@@ -287,6 +288,21 @@ namespace CalsaLin.Tests
             printClassSchoolReport card = rows<printClassSchoolReport>(form).Single();
             Assert.Equal("Smit", card.childSurname);
             Assert.Equal("Grade : 10A", card.rptGrade);
+        }
+
+        [Fact]
+        public void PrintReportsForADorvidorGrade5ClassListItsChildrenWithTheirFinals()
+        {
+            TestDatabase.Create("Dorvidor School");
+            string folder = Path.Combine(Program.appDataPath, "config", "users");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "rptSenNewDorraren.rdlc"), "");
+            addChild(5, "5A", "Smit", "M");
+            Screens.saveFinals(main, 0, "5A", "Maths", false, 64);
+            UserControl pad = Screens.menu(main, "printReportsToolStripMenuItem_Click");
+            var form = modal<frmPrintModSenDorraren>(() => open(pad, "5A"));
+            printClassNewSchoolReport card = rows<printClassNewSchoolReport>(form).Single();
+            Assert.Equal(new[] { "Smit", "Maths", "64" }, new[] { card.childSurname, card.subjectName1, card.t1m1 });
         }
 
         [Fact]
