@@ -386,8 +386,8 @@ namespace CalsaLin.BuildNewClassList
         }
 
         /// <summary>
-        /// Prints one list per class tab. Each title takes its lines from the labels as they stand
-        /// at the time of printing.
+        /// Prints one list per class tab. Each title takes its lines from the labels, refreshed for
+        /// that tab's class before it is printed.
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
@@ -397,10 +397,12 @@ namespace CalsaLin.BuildNewClassList
             foreach (TabPage myPage in tabControl1.TabPages)
             {
                 currentOne = (DataGridView)myPage.Controls["DGV" + controlCount];
+                countBoysAndGirls(controlCount);
                 reportTitle = "New class list for : " + myPage.Text + " " + Environment.NewLine + lblTotalChildren.Text + " " + Environment.NewLine + lblGirlsCount.Text + "    " + lblBoysCount.Text +" "+ Environment.NewLine + lblAverage.Text;
                 CalsaLin.MainClass.UserControlMod.printMarkBook(ref currentOne, reportTitle, true);
                 controlCount++;
             }
+            countBoysAndGirls(tabControl1.SelectedIndex);
         }
     }
 }
