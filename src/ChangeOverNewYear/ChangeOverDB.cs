@@ -23,6 +23,7 @@ namespace CalsaLin.ChangeOverNewYear
        {
            String oriPath = Program.dbPath;
            String oldDBName = "Old_" + Program.schoolDBName;
+           String liveDBName = Program.schoolDBName;
            String oldFilePath = Path.Combine(Program.appDataPath, "database\\" + oldDBName);
            String newPath = Program.dbPath;
            Boolean isSuccess = true;
@@ -206,6 +207,12 @@ namespace CalsaLin.ChangeOverNewYear
                {
                    resultStr += "Path error : New Path\r\n" + oldFilePath + "\r\n";
                }
+           }
+           if (Program.schoolDBName == oldDBName)
+           {
+               Program.dbPath = oriPath;
+               Program.schoolDBName = liveDBName;
+               UserControlMod.initializeSchoolConnection();
            }
            return false;
        }
