@@ -161,25 +161,25 @@ namespace CalsaLin.CustomiseMarkbook
                 // Subtotal cells hold integers joined by ", " on load. Splitting on ',' leaves a
                 // leading space, which Convert.ToInt32 accepts. Any entry that is not an integer
                 // throws and aborts the save.
-                string[] theJ4MArray = theArray.Split(',');
+                string[] theJ4MArray = theArray.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string s in theJ4MArray)
                 {
                     startSubTotals.Add(Convert.ToInt32(s));
                 }
                 theArray = Convert.ToString(dgvColumnTotals[1, 1].Value);
-                theJ4MArray = theArray.Split(',');
+                theJ4MArray = theArray.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string s in theJ4MArray)
                 {
                     endSubTotals.Add(Convert.ToInt32(s));
                 }
                 theArray = Convert.ToString(dgvColumnTotals[1, 2].Value);
-                theJ4MArray = theArray.Split(',');
+                theJ4MArray = theArray.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string s in theJ4MArray)
                 {
                     startSubTotalsTest.Add(Convert.ToInt32(s));
                 }
                 theArray = Convert.ToString(dgvColumnTotals[1, 3].Value);
-                theJ4MArray = theArray.Split(',');
+                theJ4MArray = theArray.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string s in theJ4MArray)
                 {
                     endSubTotalsTest.Add(Convert.ToInt32(s));
