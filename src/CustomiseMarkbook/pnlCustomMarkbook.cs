@@ -887,6 +887,10 @@ namespace CalsaLin.CustomiseMarkbook
 
                     tempBook.mbkAdjustMarkLoc = aaa.mbc.mbkAdjustMarkLoc;
 
+                    markbookHasBeenEdited = true;
+
+                    setupMarkbookGridTest();
+
 
                 }
 
