@@ -31,6 +31,14 @@ namespace CalsaLin.CustomiseMarkbook
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Shows a layout that is not saved yet, such as the customise screen's own copy.
+        /// </summary>
+        public DisplayMarkBookSetup(markBookClass book)
+            : this(new MainClass.ListClassMarkBook { mbkColumnNames = book.mbkColumnNames, mbkCassStartSubTot = book.mbkCassStartSubTot, mbkCassEndSubTot = book.mbkCassEndSubTot, mbkTestStartSubTot = book.mbkTestStartSubTot, mbkTestEndSubTot = book.mbkTestEndSubTot, mbkFinalMarkLoc = book.mbkFinalMarkLoc, mbkCassTotLoc = book.mbkCassTotLoc, mbkTestTotLoc = book.mbkTestTotLoc, mbkAdjustMarkLoc = book.mbkAdjustMarkLoc })
+        {
+        }
+
         private void DisplayMarkBookSetup_Load(object sender, EventArgs e)
         {
             int cnt = 0;

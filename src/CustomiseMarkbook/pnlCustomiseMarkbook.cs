@@ -514,6 +514,14 @@ namespace CalsaLin.CustomiseMarkbook
                     mbkTestEndSubTot[i] = mbkTestEndSubTot[i] + 1;
                 }
             }
+            if (rowNo <= mbkFinalMarkLoc)
+                mbkFinalMarkLoc++;
+            if (rowNo <= mbkCassTotLoc)
+                mbkCassTotLoc++;
+            if (rowNo <= mbkTestTotLoc)
+                mbkTestTotLoc++;
+            if (rowNo <= mbkAdjustMarkLoc)
+                mbkAdjustMarkLoc++;
             return true;
         }
 
@@ -572,11 +580,23 @@ namespace CalsaLin.CustomiseMarkbook
                     createNewSubTask();
                     break;
             }
-            // The grid is cleared and rebuilt through setupMarkbookGrid from Program.XBook after
-            // every action. Cell values set directly in the methods above last only until this
-            // point.
+            // The grid is cleared and rebuilt through setupMarkbookGrid from Program.XBook, with
+            // the local locations put in place only for the rebuild, after every action. Cell
+            // values set directly in the methods above last only until this point.
             dataGridView1.Rows.Clear();
+            int savedFinalMarkLoc = Program.XBook.mbkFinalMarkLoc;
+            int savedCassTotLoc = Program.XBook.mbkCassTotLoc;
+            int savedTestTotLoc = Program.XBook.mbkTestTotLoc;
+            int savedAdjustMarkLoc = Program.XBook.mbkAdjustMarkLoc;
+            Program.XBook.mbkFinalMarkLoc = mbkFinalMarkLoc;
+            Program.XBook.mbkCassTotLoc = mbkCassTotLoc;
+            Program.XBook.mbkTestTotLoc = mbkTestTotLoc;
+            Program.XBook.mbkAdjustMarkLoc = mbkAdjustMarkLoc;
             setupMarkbookGrid();
+            Program.XBook.mbkFinalMarkLoc = savedFinalMarkLoc;
+            Program.XBook.mbkCassTotLoc = savedCassTotLoc;
+            Program.XBook.mbkTestTotLoc = savedTestTotLoc;
+            Program.XBook.mbkAdjustMarkLoc = savedAdjustMarkLoc;
         }
 
         /// <summary>
@@ -592,7 +612,7 @@ namespace CalsaLin.CustomiseMarkbook
                     new markBookClass(mbkColumnNames, mbkCassStartSubTot, mbkCassEndSubTot, mbkTestStartSubTot, mbkTestEndSubTot,
                         mbkFinalMarkLoc, mbkCassTotLoc, mbkTestTotLoc, mbkAdjustMarkLoc);
 
-                DisplayMarkBookSetup DMBS = new DisplayMarkBookSetup(Program.XBook);
+                DisplayMarkBookSetup DMBS = new DisplayMarkBookSetup(newmbk);
 
                 if (DMBS.ShowDialog() == DialogResult.OK)
                 {
@@ -653,6 +673,8 @@ namespace CalsaLin.CustomiseMarkbook
         /// </summary>
         private void dataGridView1_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             contextMenuStrip1.Items.Clear();
             rowNo = e.RowIndex;
 
