@@ -2028,12 +2028,13 @@ namespace CalsaLin.LandaTra
 
         /// <summary>
         /// The field initializer runs before the constructor body, so every instance starts with
-        /// sen false. The phase check in the constructor can only assign that same value again. The
+        /// sen true. The phase check in the constructor sets it to false for the Foundation and
+        /// Pre-primary phases. The
         /// decorating mark setters read this flag when a value is assigned, not when it is read
         /// back. A mark stored while sen is false keeps its plain text, and it is not revisited if
         /// the flag changes afterwards.
         /// </summary>
-        private bool sen = false;
+        private bool sen = true;
         
 
         #region variables
