@@ -71,10 +71,9 @@ namespace CalsaLin.LaunchPad
                             break;
 
                         case "Dorvidor School":
-                            // The grade number is shifted by 5 before matching, so grade numbers
-                            // -4, -3 and -2 reach cases 1, 2 and 3; every other grade number goes
-                            // to the phase check in the default branch.
-                            switch (Program.XGrade.gradeNumberInteger + 5)
+                            // Grade numbers 1, 2 and 3 reach their own cases; every other grade
+                            // number goes to the phase check in the default branch.
+                            switch (Program.XGrade.gradeNumberInteger)
                             {
                                 case 1:
                                     // Only terms 1 to 4 open a form; any other term number opens
@@ -172,9 +171,9 @@ namespace CalsaLin.LaunchPad
                             break;
 
                         default:
-                            // For every other school the master report form is created here but
-                            // never shown.
+                            // For every other school the master report form is created and shown.
                             SchoolReports.frmPrintReportMaster athf = new SchoolReports.frmPrintReportMaster();
+                            athf.ShowDialog();
                             break;
                     }
                     break;

@@ -88,7 +88,13 @@ namespace CalsaLin.Tests
             {
                 shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (shown == null)
+                {
+                    // Anything else shown modally, a message or another form, is closed, so the
+                    // test fails instead of waiting.
+                    foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        other.Close();
                     return;
+                }
                 timer.Stop();
                 shown.Close();
             };
@@ -303,6 +309,23 @@ namespace CalsaLin.Tests
             var form = modal<frmPrintModSenDorraren>(() => open(pad, "5A"));
             printClassNewSchoolReport card = rows<printClassNewSchoolReport>(form).Single();
             Assert.Equal(new[] { "Smit", "Maths", "64" }, new[] { card.childSurname, card.subjectName1, card.t1m1 });
+        }
+
+        [Fact]
+        public void PrintReportsForADorvidorGrade1ClassOpenTheGrade1TermReportWithEveryChild()
+        {
+            TestDatabase.Create("Dorvidor School");
+            string folder = Path.Combine(Program.appDataPath, "config", "users");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "rptGr1Term1Dorraren.rdlc"), "");
+            Program.gradeListArray.Add(new ListClassGrade(1, "A", 0, "1A"));
+            // Only the first language (subject 2) has marks so far, no other subject.
+            foreach (string surname in new[] { "Adams", "Smit" })
+                Assert.True(UserControlMod.executeDBCommand("INSERT INTO mark_bin_table (child_id_int, gradeNum_int, gradeName_str, subject_id_int, subjectSpec_str, term_id_int, child_status_int, child_Language_int, mark1) "
+                    + "VALUES (@p0, 1, '1A', 2, '', 1, 1, 0, @p1)", "School", addChild(1, "1A", surname, "F"), surname.Length));
+            UserControl pad = Screens.menu(main, "printReportsToolStripMenuItem_Click");
+            var form = modal<frmPrintGr1Term1Dorraren>(() => open(pad, "1A"));
+            Assert.Equal(new[] { "Adams 5", "Smit 4" }, rows<printClassSchoolReport>(form).Select(r => r.childSurname + " " + r.t1m1));
         }
 
         [Fact]
