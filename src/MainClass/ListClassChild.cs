@@ -475,9 +475,11 @@ namespace CalsaLin.MainClass
             string SQLcommand = "Update child_table set " +
                         "[gradeNum_int] = " + this.gradeNum_int + ", " +
                         "[gradeName_str] = '" + sqlText(this.gradeName_str) + "', " +
-                        "[phase_int] = '" + sqlText(this.phaseDB_str) + "', " +
+                        "[gradePostfix_str] = '" + sqlText(this.gradePostfix_str) + "', " +
+                        "[phase_int] = " + this.phase_int + ", " +
                         "[child_status_int] = '" + this.child_status_int + "', " +
                         "[child_RegNo_str] = '" + sqlText(this.child_RegNo_str) + "', " +
+                        "[child_LuritsNo_str] = '" + sqlText(this.child_LuritsNo_str) + "', " +
                         "[child_surname_str] = '" + sqlText(this.child_surname_str) + "', " +
                         "[child_known_as_str] = '" + sqlText(this.child_known_as_str) + "', " +
                         "[child_first_name_str] = '" + sqlText(this.child_first_name_str) + "', " +

@@ -288,9 +288,6 @@ namespace CalsaLin.Maintenance
             theChild.gradeNum_int = grade.gradeNumberInteger;
             theChild.gradeName_str = grade.gradeNameString;
             theChild.gradePostfix_str = grade.gradePostfix_str;
-            // updateChildDetails writes phaseDB_str into phase_int, and fillYourself leaves it
-            // empty, so it is given the phase number the child already has.
-            theChild.phaseDB_str = Convert.ToString(theChild.phase_int);
             theChild.child_surname_str = txtSurname.Text.Trim();
             theChild.child_known_as_str = txtKnownAs.Text.Trim();
             theChild.child_first_name_str = txtFirstName.Text.Trim();
