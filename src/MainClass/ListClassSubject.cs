@@ -155,10 +155,10 @@ namespace CalsaLin.MainClass
 
         private string buildUpdateSQL() {
 
-            // The WHERE clause matches subject_id against _subject_id_int, not _subject_identity,
-            // so the row is found by the subject number, and text values are quoted through
+            // The WHERE clause matches subject_id against _subject_identity, so the row is found
+            // by its identity, and text values are quoted through
             // sqlText so an apostrophe in a name does not end the literal.
-            return "UPDATE listOfSubjects_table SET subject_id_int = " + this._subject_id_int + ", phaseAccess_int = " + this._phaseAccess_int + ", packageSubject_int = " + this._packageSubject_int + ", subjectNameEnglish_str = '" + sqlText(this._subjectNameEnglish_str) + "', subjectNameAfrikaans_str = '" + sqlText(this._subjectNameAfrikaans_str) + "', linkedSubjectId_csv = '" + sqlText(this._linkedSubjectId_csv) + "', subjectPrintOrder_int = " + this._subjectPrintOrder_int + ", SBA_Mark_int = " + this._SBA_Mark_int + ", Exam_Mark_int = " + this._Exam_Mark_int + "  WHERE subject_id = " + this._subject_id_int;
+            return "UPDATE listOfSubjects_table SET subject_id_int = " + this._subject_id_int + ", phaseAccess_int = " + this._phaseAccess_int + ", packageSubject_int = " + this._packageSubject_int + ", subjectNameEnglish_str = '" + sqlText(this._subjectNameEnglish_str) + "', subjectNameAfrikaans_str = '" + sqlText(this._subjectNameAfrikaans_str) + "', linkedSubjectId_csv = '" + sqlText(this._linkedSubjectId_csv) + "', subjectPrintOrder_int = " + this._subjectPrintOrder_int + ", SBA_Mark_int = " + this._SBA_Mark_int + ", Exam_Mark_int = " + this._Exam_Mark_int + "  WHERE subject_id = " + this._subject_identity;
         }
 
         private string buildInsertSQL()

@@ -514,7 +514,7 @@ namespace CalsaLin.ModifySchoolSubject
 
                     // An empty hidden subject_id marks a row that is not yet in the database, as
                     // the add button leaves it, so that row is inserted. Any other row is updated
-                    // by its subject_id_int.
+                    // by its subject_id.
                     if (String.IsNullOrEmpty(tempVal))
                     {
                         if (!tempSubjectList[i].addNewSubjectYourself())
@@ -522,7 +522,7 @@ namespace CalsaLin.ModifySchoolSubject
                     }
                     else
                     {
-                        tempSubjectList[i].subjectIdentity = Convert.ToInt32(dataGridView1["subject_id_int", i].Value);
+                        tempSubjectList[i].subjectIdentity = Convert.ToInt32(dataGridView1["subject_id", i].Value);
                         if (!tempSubjectList[i].updateYourself())
                         {
                             return false;

@@ -271,6 +271,16 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
+        public void ModifySchoolSubjectsSavesASubjectWhoseNumberIsNotItsKey()
+        {
+            Assert.True(UserControlMod.executeDBCommand("UPDATE listOfSubjects_table SET subject_id_int = subject_id_int + 10", "School"));
+            editSubject("0");
+
+            Assert.Equal("Home Language", UserControlMod.getSingleValueDB("SELECT subjectNameEnglish_str FROM listOfSubjects_table WHERE subject_id_int = 12", "School"));
+            Assert.Equal("Maths", UserControlMod.getSingleValueDB("SELECT subjectNameEnglish_str FROM listOfSubjects_table WHERE subject_id_int = 11", "School"));
+        }
+
+        [Fact]
         public void ModifySchoolSubjectsSavesNothingOfARowWhosePrintOrderIsNoNumber()
         {
             editSubject("first");
