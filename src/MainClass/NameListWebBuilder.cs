@@ -107,9 +107,10 @@ namespace CalsaLin.MainClass
                             DataGridView1[4, _childIndex + startRow].Value = childReader["gradeName_str"];
                             _childIndex++;
                         }
+                        startRow += _childIndex;
                         childReader.Close();
                     }
-                    else { }
+                    else { childReader.Close(); }
                 }
 
                 using (SqlCommand myCommand = new SqlCommand(_namesNewSQL, myConnection))
