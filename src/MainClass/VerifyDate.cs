@@ -82,8 +82,14 @@ namespace CalsaLin.MainClass
                        if (int.TryParse(mo, out moInt))
                        {
                            // The day is everything before the second slash found from the end.
+                           // When that part is a four-digit year, the date is year-first and the last part is the day.
                            int slash2 = tDate.LastIndexOf('/');
                            string da = tDate.Substring(0, slash2);
+                           if (da.Length == 4 && int.TryParse(da, out tInt))
+                           {
+                               _year = da;
+                               da = year;
+                           }
 
                            _month = mo;
                            _day = da;
