@@ -185,6 +185,7 @@ namespace CalsaLin.Maintenance
                 if ((ListAccess.classExists))
                 {
                     this.cmbChildName.DataSource = ListAccess.childList;
+                    this.cmbChildName.SelectedIndex = -1;
                     setNameComboBox();
                 }
             }
