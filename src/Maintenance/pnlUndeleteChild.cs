@@ -110,28 +110,34 @@ namespace CalsaLin.Maintenance
 
         private void btnUnDeleteConfirmed_Click(object sender, System.EventArgs e)
         {
-            bool recordsDeleted = false;
+            bool recordsDeleted = true;
 
             string sql = ("UPDATE mark_bin_table SET child_status_int = 2 where child_id_int = " + child_id_int);
-            recordsDeleted = MainClass.UserControlMod.executeDBCommand(sql, "School");
+            recordsDeleted &= MainClass.UserControlMod.executeDBCommand(sql, "School");
 
             sql = ("UPDATE maxMark_bin_table SET child_status_int = 2 where child_id_int = " + child_id_int);
-            recordsDeleted = MainClass.UserControlMod.executeDBCommand(sql, "School");
+            recordsDeleted &= MainClass.UserControlMod.executeDBCommand(sql, "School");
 
             sql = ("UPDATE finalMark_bin_table SET child_status_int = 2 where child_id_int = " + child_id_int);
-            recordsDeleted = MainClass.UserControlMod.executeDBCommand(sql, "School");
+            recordsDeleted &= MainClass.UserControlMod.executeDBCommand(sql, "School");
 
             sql = ("UPDATE yearMark_bin_table SET child_status_int = 2 where child_id_int = " + child_id_int);
-            recordsDeleted = MainClass.UserControlMod.executeDBCommand(sql, "School");
+            recordsDeleted &= MainClass.UserControlMod.executeDBCommand(sql, "School");
 
             sql = ("UPDATE comment_bin_table SET child_status_int = 2 where child_id_int = " + child_id_int);
-            recordsDeleted = MainClass.UserControlMod.executeDBCommand(sql, "School");
+            recordsDeleted &= MainClass.UserControlMod.executeDBCommand(sql, "School");
 
             sql = ("UPDATE child_table SET child_status_int = 2 where child_id_int = " + child_id_int);
-            recordsDeleted = MainClass.UserControlMod.executeDBCommand(sql, "School");
+            recordsDeleted &= MainClass.UserControlMod.executeDBCommand(sql, "School");
 
             sql = ("UPDATE promoMark_bin_table SET child_status_int = 2 where child_id_int = " + child_id_int);
-            recordsDeleted = MainClass.UserControlMod.executeDBCommand(sql, "School");
+            recordsDeleted &= MainClass.UserControlMod.executeDBCommand(sql, "School");
+
+            if (!recordsDeleted)
+            {
+                MessageBox.Show("Could not undelete :\n" + lblName.Text + "\n" + lblGrade.Text + "\nPlease try again.");
+                return;
+            }
 
             MessageBox.Show("Successfully undeleted :\n" + lblName.Text + "\n" + lblGrade.Text + "\n");
 
