@@ -309,6 +309,12 @@ namespace CalsaLin.RenameGrades
                 oldGradesClass.gradeNumberInteger = listGrades[x].gradeNumberInteger;
                 oldGradesClass.gradeLang = listGrades[x].gradeLang;
 
+				if (oldGradesClass.gradeNameString == "12deleted")
+				{
+					MessageBox.Show("The holding grade 12deleted cannot be deleted.", "Cannot delete");
+					return;
+				}
+
 				if(MessageBox.Show(this, "Are you sure you would like to delete the class : \r\n"+ oldGradesClass.gradeNameString,
 				                   "Are you sure?", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
