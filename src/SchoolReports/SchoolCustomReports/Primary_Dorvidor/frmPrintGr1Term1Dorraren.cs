@@ -74,10 +74,9 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             "SELECT * FROM " + markTable + " " +
                             "WHERE child_id_int = " + childID + " AND term_id_int = " + termNumberInt + " AND gradeName_str = '" + gradeNameSql + "' ORDER BY subject_id_int", "Mark", ref dsMark, "School"))
                         {
-                            // Rows are read in subject_id_int order and matched one at a time, so
-                            // a child with no mark rows throws here; the general catch then shows
-                            // its message and no later pupils are added.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 2)
+                            // Rows are read in subject_id_int order and matched one at a time; a
+                            // child with no mark rows matches no block and keeps default fields.
+                            if (markOrderInt < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 2)
                             {
                                 report.t1m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark1"]);      //Mondelinge vaardighede
                                 report.t1m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark2"]);      //Leesvaardkhede 
@@ -94,14 +93,14 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             // Each block only advances markOrderInt when its subject matches, so a
                             // missing subject is skipped and its report fields stay unset, e.g.
                             // rows for 2 and 5 fill t1 and t3 only.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 3)
+                            if (markOrderInt < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 3)
                             {
                                 report.t2m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark1"]);      //Lees [LL]
                                 report.t2m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark2"]);      //Lees [S]
                                 report.comment2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["comment"]);
                                 markOrderInt++;
                             }
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 5)
+                            if (markOrderInt < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 5)
                             {
                                 report.t3m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark1"]);      //Ruimtelike oriëntasie [Left and right]
                                 report.t3m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark2"]);      //Ruimtelike oriëntasie [Position]
@@ -116,10 +115,9 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 report.comment3 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["comment"]);
                                 markOrderInt++;
                             }
-                            // If the child's last row was consumed by an earlier block, indexing
-                            // past the row count throws, so a child must have rows reaching
-                            // subject 8 or a higher id.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 8)
+                            // If the child's last row was consumed by an earlier block, the
+                            // remaining blocks are skipped and their fields stay unset.
+                            if (markOrderInt < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markOrderInt]["subject_id_int"]) == 8)
                             {
                                 report.t4m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark1"]);      //Musiek Handvaardigheid [Neem deel/luister]
                                 report.t4m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markOrderInt]["mark2"]);      //Musiek Handvaardigheid [Perkusiewe instrumente]
