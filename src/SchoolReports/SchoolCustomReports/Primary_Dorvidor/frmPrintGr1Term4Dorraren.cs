@@ -78,9 +78,8 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         {
                             // Mark rows are read in subject order with a moving index, so each
                             // subject check only matches if every lower subject id present was
-                            // consumed before it. A pupil with no mark rows makes this first row
-                            // lookup throw, which ends the whole loop through the catch below.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 2) //Language 1 t1
+                            // consumed before it. Each check first makes sure a row is left to read.
+                            if (markCount < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 2) //Language 1 t1
                             {
                                 reportRowItem.t1m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markCount]["mark1"]); //LA1 t1
                                 reportRowItem.t1m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markCount]["mark2"]); //Read t1
@@ -105,7 +104,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             // If subject 2 was absent, markCount is still 0 and this tests the
                             // first row again, so any present subject is still found as long as no
                             // unexpected subject id sits between them.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 3) //Home 1 t2
+                            if (markCount < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 3) //Home 1 t2
                             {
                                 reportRowItem.t2m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markCount]["mark1"]); //HL1 t1
                                 reportRowItem.t2m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markCount]["mark2"]); //Read t1
@@ -113,7 +112,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 markCount++;
                             }
 
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 5) //Math t3
+                            if (markCount < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 5) //Math t3
                             {
                                 reportRowItem.t3m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markCount]["mark1"]); //N&V / N&O t1
                                 reportRowItem.t3m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[markCount]["mark2"]); //Count t1
@@ -133,9 +132,8 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             
 
                             // If the last subject present has been consumed, markCount equals the
-                            // row count here and the row lookup throws, so every pupil after this
-                            // one is left out of the report.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 8) //Scie
+                            // row count here and the check is skipped.
+                            if (markCount < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[markCount]["subject_id_int"]) == 8) //Scie
                             {
                                 
                                 reportRowItem.t4m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[markCount]["mark1"]); //Obs summarize t3
