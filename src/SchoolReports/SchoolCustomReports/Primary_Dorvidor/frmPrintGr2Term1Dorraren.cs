@@ -68,16 +68,15 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             markDS.Clear();
                             int m = 0;
                             // The sort on subject_id_int is what the sequential checks below
-                            // depend on. If the query returns fewer rows than it reaches, Rows[m]
-                            // throws, the general catch shows its message, and no further pupils
-                            // are added.
+                            // depend on. Each check first confirms that row m exists, so a pupil
+                            // with fewer rows prints blank marks for the missing subjects.
                             if (MainClass.UserControlMod.queryDB("SELECT * FROM " + markTable + " WHERE child_id_int = " + ch + " AND term_id_int = " + termNum + " AND gradeName_str = '" + gradeName + "' ORDER BY subject_id_int", "Mark", ref markDS, "School"))
                             {
                                 // Rows are read in ascending subject_id_int order, so the checks
                                 // must stay in the order 2, 3, 5, 8. The index m moves on only
                                 // after a match, so a missing subject is skipped and the same row
                                 // is tested against the next id.
-                                if (System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 2)
+                                if (m < markDS.Tables["Mark"].Rows.Count && System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 2)
                                 {
                                     reportData.t1m1 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark1"]);
                                     reportData.t1m2 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark2"]);
@@ -92,7 +91,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     m += 1;
                                 }
 
-                                if (System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 3)
+                                if (m < markDS.Tables["Mark"].Rows.Count && System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 3)
                                 {
                                     reportData.t2m1 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark1"]);
                                     reportData.t2m2 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark2"]);
@@ -100,7 +99,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     m += 1;
                                 }
 
-                                if (System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 5)
+                                if (m < markDS.Tables["Mark"].Rows.Count && System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 5)
                                 {
                                     reportData.t3m1 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark1"]);
                                     reportData.t3m2 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark2"]);
@@ -116,7 +115,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     m += 1;
                                 }
 
-                                if (System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 8)
+                                if (m < markDS.Tables["Mark"].Rows.Count && System.Convert.ToInt32(markDS.Tables["Mark"].Rows[m]["subject_id_int"]) == 8)
                                 {
                                     reportData.t4m1 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark1"]);
                                     reportData.t4m2 = System.Convert.ToString(markDS.Tables["Mark"].Rows[m]["mark2"]);
@@ -141,8 +140,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                 }
                 catch (Exception exc)
                 {
-                    // This also receives an index error from a pupil with no marks. Pupils already
-                    // added stay in reportList, but the loop does not continue.
+                    // Pupils already added stay in reportList, but the loop does not continue.
                     MessageBox.Show("Please insert marks before printing reports" + exc.Message);
                 }
 
