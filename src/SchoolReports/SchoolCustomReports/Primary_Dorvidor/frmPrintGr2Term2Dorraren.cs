@@ -82,12 +82,10 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         if (MainClass.UserControlMod.queryDB("SELECT * FROM " + dbStr + " WHERE child_id_int = " + chId +
                                " AND term_id_int = " + termNum + " AND gradeName_str = '" + gradeName + "' ORDER BY subject_id_int", "Mark", ref ds22, "School"))
                         {
-                            // Reading a row past the end of the table throws an
-                            // IndexOutOfRangeException. This happens when a pupil has no marks, or
-                            // has fewer mark rows than are read here. The exception goes to the
-                            // general catch, and the loop stops, so later pupils are left out of
-                            // the report.
-                            if (Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 2)
+                            // Each read first checks that cRow is still inside the table, so a
+                            // pupil with no marks, or with fewer mark rows than are read here,
+                            // gets blank marks for the missing subjects.
+                            if (cRow < ds22.Tables["Mark"].Rows.Count && Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 2)
                             {
                                 temReport.t1m1 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark1"]);
                                 temReport.t1m2 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark2"]);
@@ -106,7 +104,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             // Subject 3 fills only three mark columns. The other subjects fill
                             // ten, seven or six columns, matching the layout of their report
                             // section.
-                            if (Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 3)
+                            if (cRow < ds22.Tables["Mark"].Rows.Count && Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 3)
                             {
                                 temReport.t2m1 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark1"]);
                                 temReport.t2m2 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark2"]);
@@ -115,7 +113,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 temReport.comment2 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["comment"]);
                                 cRow++;
                             }
-                            if (Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 5)
+                            if (cRow < ds22.Tables["Mark"].Rows.Count && Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 5)
                             {
                                 temReport.t3m1 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark1"]);
                                 temReport.t3m2 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark2"]);
@@ -128,7 +126,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 temReport.comment3 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["comment"]);
                                 cRow++;
                             }
-                            if (Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 8)
+                            if (cRow < ds22.Tables["Mark"].Rows.Count && Convert.ToInt32(ds22.Tables["Mark"].Rows[cRow]["subject_id_int"]) == 8)
                             {
                                 temReport.t4m1 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark1"]);
                                 temReport.t4m2 = Convert.ToString(ds22.Tables["Mark"].Rows[cRow]["mark2"]);
