@@ -100,7 +100,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         //objPrintClass printclassschool from row 0 
 
                         //get language subject mark
-                        if (Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 2)
+                        if (useRow < dataSetMarks.Tables["Mark"].Rows.Count && Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 2)
                         {//English
                             objPrintClass.t1m1 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark1"]);
                             objPrintClass.t1m2 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark2"]);
@@ -119,7 +119,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         }
                         // useRow is 1 here if an English row was found, otherwise 0. This lets
                         // Afrikaans read either the first or the second row.
-                        if (Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 3)
+                        if (useRow < dataSetMarks.Tables["Mark"].Rows.Count && Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 3)
                         {//Afrikaans
                             objPrintClass.t2m1 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark1"]);
                             objPrintClass.t2m2 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark2"]);
@@ -130,7 +130,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         }
                         // Mathematics fills t3 from mark1 to mark7. Each subject writes only as
                         // many marks as its report columns use.
-                        if (Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 5)
+                        if (useRow < dataSetMarks.Tables["Mark"].Rows.Count && Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 5)
                         {//Mathematics
                             objPrintClass.t3m1 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark1"]);
                             objPrintClass.t3m2 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark2"]);
@@ -145,7 +145,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         }
                         // Life Orientation fills t4 from mark1 to mark4. Subjects other than 2, 3,
                         // 5 and 8 are never shown on this report.
-                        if (Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 8)
+                        if (useRow < dataSetMarks.Tables["Mark"].Rows.Count && Convert.ToInt32(dataSetMarks.Tables["Mark"].Rows[useRow]["subject_id_int"]) == 8)
                         {//Life Orientation
                             objPrintClass.t4m1 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark1"]);
                             objPrintClass.t4m2 = Convert.ToString(dataSetMarks.Tables["Mark"].Rows[useRow]["mark2"]);
@@ -171,7 +171,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
             }
             catch (Exception ex)
             {
-                // Any other failure, including a learner with no mark rows, ends up here.
+                // Any other failure ends up here.
                 System.Windows.Forms.MessageBox.Show("Please insert marks before printing reports" + ex.Message);
             }
 
