@@ -78,7 +78,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         if (UserControlMod.queryDB("SELECT * FROM " + mTable + " WHERE child_id_int = " + studId + " AND term_id_int = " + termToPrint + " AND gradeName_str = '" + gradeName + "' ORDER BY subject_id_int", "Mark", ref ds1, "School"))
                         {
                             // set subjects SOCSCI
-                            if (Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 2)
+                            if (dsRow < ds1.Tables["Mark"].Rows.Count && Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 2)
                             {
                                 // set marks in report for socsci
                                 newReport.t1m1 = Convert.ToString(ds1.Tables["Mark"].Rows[dsRow]["mark1"]);
@@ -94,7 +94,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 dsRow++;
                             }
                             // set subjects English
-                            if (Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 3)
+                            if (dsRow < ds1.Tables["Mark"].Rows.Count && Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 3)
                             {
                                 // set marks in report for English
                                 newReport.t2m1 = Convert.ToString(ds1.Tables["Mark"].Rows[dsRow]["mark1"]);
@@ -104,7 +104,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 dsRow++;
                             }
                             // set subjects Maths
-                            if (Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 5)
+                            if (dsRow < ds1.Tables["Mark"].Rows.Count && Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 5)
                             {
                                 // set marks in report for Maths
                                 newReport.t3m1 = Convert.ToString(ds1.Tables["Mark"].Rows[dsRow]["mark1"]);
@@ -121,7 +121,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 dsRow++;
                             }
                             // set subjects Art
-                            if (Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 8)
+                            if (dsRow < ds1.Tables["Mark"].Rows.Count && Convert.ToInt32(ds1.Tables["Mark"].Rows[dsRow]["subject_id_int"]) == 8)
                             {
                                 // set marks in report for Art
                                 newReport.t4m1 = Convert.ToString(ds1.Tables["Mark"].Rows[dsRow]["mark1"]);
@@ -149,7 +149,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
             }
             catch (Exception espz)
             {
-                // This is reached for any other failure, including a missing mark row. Cards
+                // This is reached for any other failure. Cards
                 // already added to reportList are kept.
                 MessageBox.Show("Please insert marks before printing reports" + espz.Message);
             }
