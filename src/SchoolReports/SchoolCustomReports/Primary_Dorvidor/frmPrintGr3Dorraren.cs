@@ -92,7 +92,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             {
                                 // Subject 2 fills slots m1 to m6, which match the six labels e1 to
                                 // e6 set in fillParameters.
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
                                 {
                                     myRecord.t1m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t1m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -109,7 +109,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     subjectPick++;
                                 }
                                 // Subject 3 has a single mark, m7, matching label a1.
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
                                 {
                                     myRecord.t1m7 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     if (term == 1)
@@ -120,7 +120,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 }
                                 // Subject 5 fills m8 to m15 from mark1 to mark8, matching labels
                                 // m1 to m8.
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
                                 {
                                     myRecord.t1m8 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t1m9 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -137,7 +137,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     subjectPick++;
                                 }
                                 // Subject 8 fills m16 to m19, matching labels l1 to l4.
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
                                 {
                                     myRecord.t1m16 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t1m17 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -164,7 +164,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             subjectPick = 0;
                             if (MainClass.UserControlMod.queryDB("SELECT * FROM " + mark_table + " WHERE child_id_int = " + escapeSql(child_id) + " AND term_id_int = 2 AND gradeName_str = '" + escapeSql(Program.XGrade.gradeNameString) + "' ORDER BY subject_id_int", "Mark", ref dsMark, "School"))
                             {
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
                                 {
                                     myRecord.t2m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t2m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -178,7 +178,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
                                 {
                                     myRecord.t2m7 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     if (term == 2)
@@ -187,7 +187,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
                                 {
                                     myRecord.t2m8 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t2m9 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -203,7 +203,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
                                 {
                                     myRecord.t2m16 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t2m17 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -225,7 +225,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             subjectPick = 0;
                             if (MainClass.UserControlMod.queryDB("SELECT * FROM " + mark_table + " WHERE child_id_int = " + escapeSql(child_id) + " AND term_id_int = 3 AND gradeName_str = '" + escapeSql(Program.XGrade.gradeNameString) + "' ORDER BY subject_id_int", "Mark", ref dsMark, "School"))
                             {
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
                                 {
                                     myRecord.t3m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t3m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -239,7 +239,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
                                 {
                                     myRecord.t3m7 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     if (term == 3)
@@ -248,7 +248,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
                                 {
                                     myRecord.t3m8 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t3m9 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -264,7 +264,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
                                 {
                                     myRecord.t3m16 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t3m17 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -288,7 +288,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             subjectPick = 0;
                             if (MainClass.UserControlMod.queryDB("SELECT * FROM " + mark_table + " WHERE child_id_int = " + escapeSql(child_id) + " AND term_id_int = 4 AND gradeName_str = '" + escapeSql(Program.XGrade.gradeNameString) + "' ORDER BY subject_id_int", "Mark", ref dsMark, "School"))
                             {
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
                                 {
                                     myRecord.t4m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t4m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -302,7 +302,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
                                 {
                                     myRecord.t4m7 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     if (term == 4)
@@ -311,7 +311,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
                                 {
                                     myRecord.t4m8 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t4m9 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -327,7 +327,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                     }
                                     subjectPick++;
                                 }
-                                if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
+                                if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
                                 {
                                     myRecord.t4m16 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                     myRecord.t4m17 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
