@@ -75,7 +75,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                         {
                             // Subject 2 uses nine marks here, compared with six in the full-year
                             // report.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
+                            if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 2)
                             {
                                 myRecord.t1m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                 myRecord.t1m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -92,7 +92,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 subjectPick++;
                             }
                             // Subject 3 has two marks here, in the t2 group.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
+                            if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 3)
                             {
                                 myRecord.t2m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                 myRecord.t2m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -101,7 +101,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 subjectPick++;
                             }
                             // Subject 5 uses ten marks, which go into the t3 group.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
+                            if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 5)
                             {
                                 myRecord.t3m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                 myRecord.t3m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
@@ -119,7 +119,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 subjectPick++;
                             }
                             // Subject 8 uses six marks, which go into the t4 group.
-                            if (Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
+                            if (subjectPick < dsMark.Tables["Mark"].Rows.Count && Convert.ToInt32(dsMark.Tables["Mark"].Rows[subjectPick]["subject_id_int"]) == 8)
                             {
                                 myRecord.t4m1 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark1"]);
                                 myRecord.t4m2 = Convert.ToString(dsMark.Tables["Mark"].Rows[subjectPick]["mark2"]);
