@@ -86,7 +86,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                                              "ORDER BY subject_id_int", "Mark", ref dtMarkDetails, "School"))
                         {
                             //######## LOAD AFRIKAANS #########
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 2)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 2)
                             {
                                 // Subject 2 fills eleven marks in term 2, compared with nine in
                                 // term 3.
@@ -106,7 +106,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             }
                             //######## LOAD ENG HOME LANGUAGE
 
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 3)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 3)
                             {
                                 // Subject 3 has three marks, the same as in term 3.
                                 child.t2m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
@@ -116,7 +116,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 j++;
                             }
                             //######## LOAD MATHEMATICS
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 5)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 5)
                             {
                                 // Subject 5 fills ten marks in term 2.
                                 child.t3m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
@@ -133,7 +133,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 j++;
                             }
                             //######## LOAD LIfe Skills
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 8)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 8)
                             {
                                 // Subject 8 fills seven marks in term 2.
                                 child.t4m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
@@ -160,8 +160,8 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
             }
             catch (Exception exc)
             {
-                // Reading past the last mark row, which happens when a pupil has fewer subject
-                // rows than the checks expect, ends up here and stops the whole class loading.
+                // Any other error while reading the marks ends up here and stops the whole
+                // class loading.
                 System.Windows.Forms.MessageBox.Show("Please insert marks before printing reports" + exc.Message);
             }
         }
