@@ -83,7 +83,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                                              "ORDER BY subject_id_int", "Mark", ref dtMarkDetails, "School"))
                         {
                             //######## LOAD AFRIKAANS #########
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 2)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 2)
                             {
                                 // Subject 2 fills nine marks here, which must match the fields
                                 // that rptGr3Term3Dorraren.rdlc reads.
@@ -101,7 +101,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                             }
                             //######## LOAD ENG HOME LANGUAGE
 
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 3)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 3)
                             {
                                 // Subject 3 has only three marks.
                                 child.t2m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
@@ -111,7 +111,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 j++;
                             }
                             //######## LOAD MATHEMATICS
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 5)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 5)
                             {
                                 // Subject 5 fills nine marks.
                                 child.t3m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
@@ -127,7 +127,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
                                 j++;
                             }
                             //######## LOAD LIfe Skills
-                            if (Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 8)
+                            if (j < dtMarkDetails.Tables["Mark"].Rows.Count && Convert.ToInt32(dtMarkDetails.Tables["Mark"].Rows[j]["subject_id_int"]) == 8)
                             {
                                 // Subject 8 fills six marks.
                                 child.t4m1 = Convert.ToString(dtMarkDetails.Tables["Mark"].Rows[j]["mark1"]);
@@ -154,8 +154,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Primary_Dorvidor
             }
             catch (Exception exc)
             {
-                // Any other error, for example reading a mark row that is not there when a pupil
-                // has fewer subjects, also ends the loading and shows this message.
+                // Any other error also ends the loading and shows this message.
                 System.Windows.Forms.MessageBox.Show("Please insert marks before printing reports" + exc.Message);
             }
         }
