@@ -768,7 +768,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Special_Valnetro
                                         case 2:
                                             subjectNameTemp = printClassSchoolReportObj.subjectName2;
 
-                                            if (Program.subjectListArray[subjectNo].packageSubject_int == 1)
+                                            if (Program.subjectListArray[subjectNo].packageSubject_int == 1 && (subjectNameTemp == null || subjectNameTemp.Equals(subjectName)))
                                             {
                                                 if (termInt >= 6)
                                                 {
@@ -1046,7 +1046,7 @@ namespace CalsaLin.SchoolReports.SchoolCustomReports.Special_Valnetro
                                         case 7:
                                             subjectNameTemp = printClassSchoolReportObj.subjectName7;
 
-                                            if (Program.subjectListArray[subjectNo].packageSubject_int == 1)
+                                            if (Program.subjectListArray[subjectNo].packageSubject_int == 1 && (subjectNameTemp == null || subjectNameTemp.Equals(subjectName)))
                                             {
                                                 if (termInt >= 6)
                                                 {
