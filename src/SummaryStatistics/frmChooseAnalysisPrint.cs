@@ -190,7 +190,7 @@ namespace CalsaLin.SummaryStatistics
                 {
                     termNo_int = "4";
                 }
-                items.Add(new CalsaLin.SummaryStatistics.rptClassInterStats(subject_str, Convert.ToString(rds.Tables["dbArray"].Rows[i]["subject_id_int"]), Convert.ToString(rds.Tables["dbArray"].Rows[i]["gradeNum_int"]), termNo_int, Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n1"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n2"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n3"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n4"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n5"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n6"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n7"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["total"])));
+                items.Add(new CalsaLin.SummaryStatistics.rptClassInterStats(subject_str, Convert.ToString(rds.Tables["dbArray"].Rows[i]["subject_id_int"]), Convert.ToString(rds.Tables["dbArray"].Rows[i]["gradeNum_int"]), "T" + termNo_int, Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n1"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n2"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n3"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n4"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n5"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n6"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["n7"]), Convert.ToInt32(rds.Tables["dbArray"].Rows[i]["total"])));
                 // Padding is added once for each subject row of the current term, giving zeroed
                 // rows for the terms still to come. With current term 2 each such subject gains T3
                 // and T4. At term 4 or later the count is zero or less and nothing is added. A

@@ -185,7 +185,7 @@ namespace CalsaLin.Tests
 
             Assert.NotNull(rows);
             List<rptClassInterStats> ns = rows.Where(r => r.subjectName == "Natural Sciences").ToList();
-            Assert.Equal(new[] { "1", "2", "T3", "T4" }, ns.Select(r => r.termName));
+            Assert.Equal(new[] { "T1", "T2", "T3", "T4" }, ns.Select(r => r.termName));
             Assert.Equal(new[] { 28, 28, 0, 0 }, ns.Select(r => r.totalCount));
             Assert.Equal(12, rows.Count);
             Assert.Contains("gradeNo = Grade 4", parameters);

@@ -209,7 +209,7 @@ namespace CalsaLin.Tests
             ((RadioButton)chooser.Controls.Find("rbGrade5", true).Single()).Checked = true;
             frmAnalysisPrint report = modal<frmAnalysisPrint>(() => typeof(frmChooseAnalysisPrint).GetMethod("btnPrintSelection_Click",
                 System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(chooser, new object[] { null, EventArgs.Empty }));
-            rptClassInterStats maths = rows<rptClassInterStats>(report).First(r => r.termName == "1");
+            rptClassInterStats maths = rows<rptClassInterStats>(report).First(r => r.termName == "T1");
             Assert.Equal(new[] { 1, 0, 1, 0, 2, 0, 0, 4 }, new[] { maths.code1, maths.code2, maths.code3, maths.code4, maths.code5, maths.code6, maths.code7, maths.totalCount });
         }
 
