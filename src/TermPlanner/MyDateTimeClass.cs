@@ -58,9 +58,12 @@ namespace CalsaLin.TermPlanner
                     if (dayMonthYear.Contains('-')) dmyArray = dayMonthYear.Split('-');
                     else if (dayMonthYear.Contains('/')) dmyArray = dayMonthYear.Split('/');
                     else return false;
-                    // Only the part count is checked here. Parts such as "aa" are stored as they
-                    // are and fail later, in Convert.ToInt16 or the DateTime constructor.
+                    // The parts must be numbers that form a valid date. Otherwise false is returned
+                    // and the previous parts are kept.
                     if (dmyArray.Length < 3) return false;
+                    short d, m, y;
+                    if (!short.TryParse(dmyArray[0], out d) || !short.TryParse(dmyArray[1], out m) || !short.TryParse(dmyArray[2], out y)
+                        || y < 1 || y > 9999 || m < 1 || m > 12 || d < 1 || d > DateTime.DaysInMonth(y, m)) return false;
                     _day = dmyArray[0];
                     _month = dmyArray[1];
                     _year = dmyArray[2];
@@ -82,10 +85,10 @@ namespace CalsaLin.TermPlanner
         }
         public DateTime getDateTimeObjFromString(string dtStr)
         {
-            // Falls back to the current date only when parsing reports failure. An invalid date
-            // with three parts, such as "31-02-2014", still throws from the DateTime constructor.
+            // Falls back to the current date when the string is null or empty or parsing reports
+            // failure.
             DateTime defaultDt = DateTime.Now;
-            if (getDayMonthYearFromStr(dtStr))
+            if (!string.IsNullOrEmpty(dtStr) && getDayMonthYearFromStr(dtStr))
             {
                 short day = Convert.ToInt16(_day);
                 short month = Convert.ToInt16(_month);
