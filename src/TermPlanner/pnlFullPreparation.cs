@@ -66,7 +66,7 @@ namespace CalsaLin.TermPlanner
 
                         #endregion Writing data to a class
 
-                        if (dayStr.Equals(Convert.ToString(selectDay)) && monthStr.Equals(Convert.ToString(selectMonth)) && yearStr.Equals(Convert.ToString(selectYear)))
+                        if (rtbContent.Enabled && dayStr.Equals(Convert.ToString(selectDay)) && monthStr.Equals(Convert.ToString(selectMonth)) && yearStr.Equals(Convert.ToString(selectYear)))
                         {
                             string refString = purifyData(Convert.ToString(dgvSchedule["Ref", a].Value)),
                             topicStr = purifyData(Convert.ToString(dgvSchedule["Topic", a].Value)),
@@ -314,6 +314,7 @@ namespace CalsaLin.TermPlanner
                     {
                         if(selectDay == 0)
                         {
+                            selectedRow = indexCounter;
                             selectDay = dt.Day;
                             selectMonth = dt.Month;
                             selectYear = dt.Year;
