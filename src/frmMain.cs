@@ -1109,6 +1109,10 @@ namespace CalsaLin
         /// </summary>
         public static void replaceScreen(UserControl newControl)
         {
+            if (!changeScreenCheck())
+            {
+                return;
+            }
             if (wpfInt > -1)
             {
                 // Cleared on every screen change so the flag never carries over from one screen to
@@ -1975,7 +1979,7 @@ namespace CalsaLin
         /// <summary>
         /// True when work is saved or the user agrees to lose it; false keeps the current screen.
         /// </summary>
-        private bool changeScreenCheck()
+        private static bool changeScreenCheck()
         {
             if (Program.isWorkSaved)
             {

@@ -158,6 +158,11 @@ namespace CalsaLin.Tests
             type("60");
             Assert.Null(dgv["NumeracyMark", 1].Value);
             Assert.Contains(dialogs, d => d.Contains("higher than the maximum mark"));
+
+            // The mark typed is not saved: choosing another screen from the menu asks first.
+            type("36");
+            Screens.menu(main, "aNAReportsToolStripMenuItem_Click");
+            Assert.Contains(dialogs, d => d.Contains("Your work has not been saved"));
         }
 
         [Fact]

@@ -26,6 +26,8 @@ namespace CalsaLin.Tests
             Program.schoolName = schoolName;
             Program.school = new SchoolClass(schoolName);
             Program.school.schoolType = schoolType;
+            // Nothing is unsaved when the program starts; a test before may have left work unsaved.
+            Program.isWorkSaved = true;
             Assert.True(new ManageDBClass().createNecessaryDB());
             return folder;
         }
