@@ -610,37 +610,37 @@ namespace CalsaLin.MainClass
 
         /// <summary>
         /// Marks a learner as removed rather than deleting rows. It sets child_status_int to 0 in
-        /// child_table and in every mark table, including maxMark_bin_table. It always returns
-        /// true, whatever the individual updates report.
+        /// child_table and in every mark table, including maxMark_bin_table. It returns false if
+        /// any of the updates fails.
         /// </summary>
         public bool deleteChild()
         {
-            bool commandSucceeded = false;
+            bool commandSucceeded = true;
             string SQLcommand = "UPDATE mark_bin_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
             SQLcommand = "UPDATE maxMark_bin_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
             SQLcommand = "UPDATE finalMark_bin_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
             SQLcommand = "UPDATE yearMark_bin_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
             SQLcommand = "UPDATE comment_bin_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
             SQLcommand = "UPDATE child_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
             SQLcommand = "UPDATE promoMark_bin_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
             SQLcommand = "UPDATE ana_bin_table SET child_status_int = 0 where child_id_int = " + this.child_id_int;
-            commandSucceeded = UserControlMod.executeDBCommand(SQLcommand, "School");
+            commandSucceeded &= UserControlMod.executeDBCommand(SQLcommand, "School");
 
-            return true;
+            return commandSucceeded;
         }
 
     }

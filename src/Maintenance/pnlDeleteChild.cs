@@ -111,7 +111,11 @@ namespace CalsaLin.Maintenance
         {
             MainClass.ListClassChild child = new MainClass.ListClassChild();
             child.child_id_int = Convert.ToInt32(child_id_int);
-            child.deleteChild();
+            if (!child.deleteChild())
+            {
+                lblMessage.Text = "Could not delete : " + lblName.Text + ", " + lblGrade.Text + ". Please try again.";
+                return;
+            }
 
             lblMessage.Text = "Successfully deleted : " + lblName.Text + ", " + lblGrade.Text;
 
