@@ -105,6 +105,15 @@ namespace CalsaLin.Tests
             return shown;
         }
 
+        /// <summary>Makes the school's database and puts its (empty) report file in config/users.</summary>
+        private static void schoolWithReport(string reportFile, string schoolName, string schoolType = "Primary")
+        {
+            TestDatabase.Create(schoolName, schoolType);
+            string folder = Path.Combine(Program.appDataPath, "config", "users");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, reportFile), "");
+        }
+
         private static List<T> rows<T>(Form form)
         {
             ReportDataSource source = form.Controls.OfType<ReportViewer>().Single().LocalReport.DataSources.Single();
@@ -283,10 +292,7 @@ namespace CalsaLin.Tests
         [Fact]
         public void PrintReportsForValnetroOpenItsReportWithTheClasssChildren()
         {
-            TestDatabase.Create("Valnetro School", "Special");
-            string folder = Path.Combine(Program.appDataPath, "config", "users");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "rptElpAll.rdlc"), "");
+            schoolWithReport("rptElpAll.rdlc", "Valnetro School", "Special");
             addMarks("finalMark_bin_table", addChild(10, "10A", "Smit", "M"), 10, 1, 61, 64);
             addChild(10, "10B", "Adams", "F");
             UserControl pad = Screens.menu(main, "printReportsToolStripMenuItem_Click");
@@ -299,10 +305,7 @@ namespace CalsaLin.Tests
         [Fact]
         public void PrintReportsForADorvidorGrade5ClassListItsChildrenWithTheirFinals()
         {
-            TestDatabase.Create("Dorvidor School");
-            string folder = Path.Combine(Program.appDataPath, "config", "users");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "rptSenNewDorraren.rdlc"), "");
+            schoolWithReport("rptSenNewDorraren.rdlc", "Dorvidor School");
             addChild(5, "5A", "Smit", "M");
             Screens.saveFinals(main, 0, "5A", "Maths", false, 64);
             UserControl pad = Screens.menu(main, "printReportsToolStripMenuItem_Click");
@@ -314,10 +317,7 @@ namespace CalsaLin.Tests
         [Fact]
         public void PrintReportsForADorvidorGrade1ClassOpenTheGrade1TermReportWithEveryChild()
         {
-            TestDatabase.Create("Dorvidor School");
-            string folder = Path.Combine(Program.appDataPath, "config", "users");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "rptGr1Term1Dorraren.rdlc"), "");
+            schoolWithReport("rptGr1Term1Dorraren.rdlc", "Dorvidor School");
             Program.gradeListArray.Add(new ListClassGrade(1, "A", 0, "1A"));
             // Only the first language (subject 2) has marks so far, no other subject.
             foreach (string surname in new[] { "Adams", "Smit" })
