@@ -56,8 +56,8 @@ namespace CalsaLin.ModifySchoolSubject
             dataGridView1.Columns["subject_id_int"].SortMode = DataGridViewColumnSortMode.NotSortable;
             
             dataGridView1.Columns.Add("phaseAccess_int", "Phase Access Code");
-            // Hidden copy of the phase code. Saving reads the visible combo text through outSet,
-            // not this column.
+            // Hidden copy of the stored phase code. Saving keeps it while the combo still shows its
+            // label, and otherwise maps the combo text through outSet.
             dataGridView1.Columns["phaseAccess_int"].Visible = false;
             dataGridView1.Columns["phaseAccess_int"].SortMode = DataGridViewColumnSortMode.NotSortable;
 
@@ -180,8 +180,8 @@ namespace CalsaLin.ModifySchoolSubject
 
         /// <summary>
         /// Turns a stored phase code into its combo label. Codes 24 to 40 show the label of the
-        /// code 20 lower, so 24 shows "4 = Fet Phase". Any code without a branch, including the
-        /// empty string from a null column, shows "6 = All".
+        /// code 20 lower, so 24 shows "4 = Fet Phase". Any other code without a branch, including
+        /// the empty string from a null column, shows "6 = All".
         /// </summary>
         private string inSet(string inVal)
         {
@@ -229,6 +229,8 @@ namespace CalsaLin.ModifySchoolSubject
                 return combo[20];
             else if (inVal.Equals("21"))
                 return combo[21];
+            else if (inVal.Equals("22"))
+                return combo[22];
             else if (inVal.Equals("23"))
                 return combo[23];
 
@@ -493,7 +495,9 @@ namespace CalsaLin.ModifySchoolSubject
                 // loop stops at the first failing row, and rows before it stay saved.
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
-                    tempSubjectList[i].phaseAccess_int = Convert.ToInt32(outSet(Convert.ToString(dataGridView1["phaseAccess", i].Value)));
+                    string phaseCode = Convert.ToString(dataGridView1["phaseAccess_int", i].Value);
+                    string phaseLabel = Convert.ToString(dataGridView1["phaseAccess", i].Value);
+                    tempSubjectList[i].phaseAccess_int = Convert.ToInt32(inSet(phaseCode).Equals(phaseLabel) ? phaseCode : outSet(phaseLabel));
                     tempSubjectList[i].packageSubject_int = Convert.ToInt32(outSetPackage(Convert.ToString(dataGridView1["packageCombo", i].Value)));
 
                     tempSubjectList[i].subjectNameEnglish_str = Convert.ToString(dataGridView1["subjectNameEnglish_str", i].Value);
@@ -663,8 +667,9 @@ namespace CalsaLin.ModifySchoolSubject
             selectedRow = e.RowIndex;
 
             // Index 8 is the linkedSubjectId_csv column, counting in the order createGrid adds its
-            // columns. Adding, removing or reordering columns there moves it.
-            if (e.ColumnIndex == 8)
+            // columns. Adding, removing or reordering columns there moves it. A header click has
+            // row -1 and opens nothing.
+            if (e.ColumnIndex == 8 && e.RowIndex >= 0)
             {
                 showLinkSubjectsWindow(e.RowIndex);
             }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CalsaLin.MainClass;
 using CalsaLin.ManageDatabase;
@@ -278,6 +280,21 @@ namespace CalsaLin.Tests
 
             Assert.Equal("Home Language", UserControlMod.getSingleValueDB("SELECT subjectNameEnglish_str FROM listOfSubjects_table WHERE subject_id_int = 12", "School"));
             Assert.Equal("Maths", UserControlMod.getSingleValueDB("SELECT subjectNameEnglish_str FROM listOfSubjects_table WHERE subject_id_int = 11", "School"));
+        }
+
+        [Fact]
+        public void ModifySchoolSubjectsKeepsThePhaseCodesThatWereNotChanged()
+        {
+            // 22 is a linked subject; 24 shows the label of 4 but is a code of its own.
+            Assert.True(UserControlMod.executeDBCommand("UPDATE listOfSubjects_table SET phaseAccess_int = 20 + 2 * subject_id_int", "School"));
+            editSubject("0");
+
+            DataGridView grid = gridOf(Screens.current, "dataGridView1");
+            Assert.Equal("22 = Linked Subject", grid["phaseAccess", 0].Value);
+            Assert.Equal(new[] { "22", "24" }, new[] { 1, 2 }.Select(id => Convert.ToString(UserControlMod.getSingleValueDB("SELECT phaseAccess_int FROM listOfSubjects_table WHERE subject_id_int = @p0", "School", id))));
+            // A click on the header of the linked subjects column has row -1 and opens nothing.
+            typeof(ModifySchoolSubject.ModifySchoolSubjects).GetMethod("dataGridView1_CellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Screens.current, new object[] { grid, new DataGridViewCellMouseEventArgs(8, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
         }
 
         [Fact]
