@@ -41,6 +41,19 @@ namespace CalsaLin.Tests
         }
 
         [Theory]
+        [InlineData("2026/04/03", "Good Friday")]
+        [InlineData("2026/04/10", null)]
+        [InlineData("2026/08/10", "National Womans Day observed")]
+        [InlineData("2025/08/10", null)]
+        public void PublicHolidaysFollowEasterAndTheSundaysOfTheDatesYear(string date, string holiday)
+        {
+            TermPlanner.PublicHolidayFinder finder = new TermPlanner.PublicHolidayFinder();
+            System.DateTime day = System.DateTime.Parse(date, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(holiday != null, finder.isPublicHoliday(ref day));
+            Assert.Equal(holiday, finder.getHolidayName);
+        }
+
+        [Theory]
         [InlineData("29", "1")]
         [InlineData("30", "2")]
         [InlineData("69", "5")]
