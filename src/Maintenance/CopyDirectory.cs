@@ -25,9 +25,10 @@ namespace CalsaLin.Maintenance {
                     filesCopied = FileProcess.Length;
 
                     foreach (string sPath in FileProcess) {
-                        if (Directory.Exists(sPath))
-                            CopyDir(sPath, Path.Combine(DestPath, Path.GetFileName(sPath)));
-                        else
+                        if (Directory.Exists(sPath)) {
+                            if (!CopyDir(sPath, Path.Combine(DestPath, Path.GetFileName(sPath))))
+                                return false;
+                        } else
                             File.Copy(sPath, Path.Combine(DestPath, Path.GetFileName(sPath)), true);
                     }
                 } else {
@@ -55,9 +56,10 @@ namespace CalsaLin.Maintenance {
                     filesCopied = FileProcess.Length;
 
                     foreach (string sPath in FileProcess) {
-                        if (Directory.Exists(sPath))
-                            CopyDir(sPath, Path.Combine(DestPath, Path.GetFileName(sPath)));
-                        else
+                        if (Directory.Exists(sPath)) {
+                            if (!CopyDir(sPath, Path.Combine(DestPath, Path.GetFileName(sPath))))
+                                return false;
+                        } else
                             File.Copy(sPath, Path.Combine(DestPath, Path.GetFileName(sPath)), true);
                     }
                 } else {

@@ -84,6 +84,8 @@ namespace CalsaLin.Tests
             Assert.True(UserControlMod.executeDBCommand("INSERT INTO mark_bin_table (child_id_int, gradeNum_int, gradeName_str, subject_id_int, subjectSpec_str, "
                 + "term_id_int, child_status_int, child_Language_int, mark1) VALUES (@p0, 7, '7A', 1, '0', 1, 0, 2, '50')", "School", id));
             usePhases();
+            // The phase last used is the child's: choosing it lists the child.
+            Program.cmbPhaseInt = 1;
 
             pnlUndeleteChild screen = (pnlUndeleteChild)Screens.menu(main, "undeleteAChildFromDatabaseToolStripMenuItem_Click");
             screen.cmbPhase.SelectedIndex = 1;
@@ -267,6 +269,24 @@ namespace CalsaLin.Tests
             File.Delete(Path.Combine(source, "TermReport.rdlc"));
             Assert.True(copy.CopyDir(source, target, "*.rdlc"));
             Assert.Equal(0, copy.filesCopied);
+        }
+
+        [Fact]
+        public void CopyingAFolderFailsWhenASubfolderCannotBeCopied()
+        {
+            string source = Program.appDataPath + "stick", target = Program.appDataPath + "copy";
+            Directory.CreateDirectory(Path.Combine(source, "reports"));
+            File.WriteAllText(Path.Combine(source, "reports", "TermReport.rdlc"), "<Report/>");
+            Directory.CreateDirectory(target);
+            // A file stands where the subfolder's copy must go.
+            File.WriteAllText(Path.Combine(target, "reports"), "");
+
+            bool copied = true, filtered = true;
+            List<string> shown = answering(() => { copied = new CopyDirectory().CopyDir(source, target); filtered = new CopyDirectory().CopyDir(source, target, "*"); });
+
+            Assert.False(copied);
+            Assert.False(filtered);
+            Assert.Equal(2, shown.Count(m => m.StartsWith("Could not copy to the Directory")));
         }
 
         [Fact]
