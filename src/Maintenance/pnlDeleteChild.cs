@@ -30,9 +30,9 @@ namespace CalsaLin.Maintenance
             InitializeComponent();
 
             cmbPhase.DataSource = Program.phaseList;
-            // This runs before readyToSelectPhase is set, so picking the starting phase does not
-            // start a query.
-            cmbPhase.SelectedIndex = Program.cmbPhaseInt;
+            // No phase starts chosen, so picking any phase, even the first, lists its children.
+            // This runs before readyToSelectPhase is set, so clearing it does not start a query.
+            cmbPhase.SelectedIndex = -1;
 
             readyToSelectPhase = true;
         }

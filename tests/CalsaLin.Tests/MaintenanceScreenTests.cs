@@ -80,6 +80,8 @@ namespace CalsaLin.Tests
             Program.phaseList.Clear();
             Program.phaseList.Add(new ListClassPhase(4));
             Program.phaseList.Add(new ListClassPhase(7));
+            // The phase last used is the child's: choosing it lists the child.
+            Program.cmbPhaseInt = 1;
 
             pnlDeleteChild screen = new pnlDeleteChild();
             screen.cmbPhase.SelectedIndex = 1;
