@@ -22,11 +22,12 @@ namespace CalsaLin.CustomiseMarkbook
         }
 
         /// <summary>
-        /// The sub task name as typed.
+        /// The sub task name typed, with each comma made a space: the mark book stores its column
+        /// names joined by commas.
         /// </summary>
         public string dialogText
         {
-            get { return this.textBoxSubTask.Text; }
+            get { return this.textBoxSubTask.Text.Replace(",", " "); }
         }
 
         private void OK_Button_Click(object sender, EventArgs e)

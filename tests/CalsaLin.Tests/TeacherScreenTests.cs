@@ -290,6 +290,31 @@ namespace CalsaLin.Tests
         }
 
         [Fact]
+        public void ACassColumnRenamedWithACommaKeepsTheLayoutOfTheBook()
+        {
+            UserControl custom = open("customiseMarkbookToolStripMenuItem_Click", 1, "6A", "Maths");
+            typeof(CustomiseMarkbook.pnlCustomMarkbook).GetField("colNum", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(custom, 9);
+            watchdog.Stop();
+            Timer typist = new Timer { Interval = 100 };
+            typist.Tick += (s, e) =>
+            {
+                CustomiseMarkbook.EditSubTask dialog = Application.OpenForms.OfType<CustomiseMarkbook.EditSubTask>().FirstOrDefault();
+                if (dialog == null) return;
+                typist.Stop();
+                dialog.textBoxSubTask.Text = "Oral, reading";
+                dialog.OK_Button.PerformClick();
+            };
+            typist.Start();
+            typeof(CustomiseMarkbook.pnlCustomMarkbook).GetMethod("renameSbaColumn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(custom, null);
+            watchdog.Start();
+            ((Button)Screens.field(custom, "btnSave")).PerformClick();
+
+            string[] names = Convert.ToString(UserControlMod.getSingleValueDB("SELECT mbkColumnNames FROM markBookSettingsTable WHERE gradeNum_int = 6 AND subject_id_int = 4", "School")).Split(',');
+            Assert.Equal(14, names.Length);
+            Assert.Equal("Oral  reading", names[9]);
+        }
+
+        [Fact]
         public void SpecialJuniorReportsShowTheCommentsOfTheJuniorClass()
         {
             Program.gradeListArray.Add(new ListClassGrade(2, "A", 0, "2A"));
