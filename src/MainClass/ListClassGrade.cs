@@ -314,8 +314,8 @@ namespace CalsaLin.MainClass
         }
 
         /// <summary>
-        /// Inserts without checking for an existing name. Returns true even when executeDBCommand
-        /// reports failure. Only an exception returns false.
+        /// Inserts without checking for an existing name. Returns false when executeDBCommand
+        /// reports failure or throws.
         /// </summary>
         public bool saveYourself()
         {
@@ -340,7 +340,7 @@ namespace CalsaLin.MainClass
                 return false;
             }
 
-            return true;
+            return false;
             
         }
     }
