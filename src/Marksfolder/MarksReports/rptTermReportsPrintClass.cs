@@ -138,12 +138,10 @@ namespace CalsaLin.Marksfolder.MarksReports
         }
 
         /// <summary>
-        /// The mark properties are declared without an access modifier, which in C# makes them
-        /// private. Only code inside this class can read or write them through these accessors.
-        /// Tools that pick up public properties, such as Report Viewer object data sources, list
-        /// the names, birth date and comments but not these marks.
+        /// The mark properties are public, like the names, birth date and comments, so callers can
+        /// set them and Report Viewer object data sources list them.
         /// </summary>
-        Int32 t1m1
+        public Int32 t1m1
         {
             get
             {
@@ -155,7 +153,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m2
+        public Int32 t1m2
         {
             get
             {
@@ -167,7 +165,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m3
+        public Int32 t1m3
         {
             get
             {
@@ -179,7 +177,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m4
+        public Int32 t1m4
         {
             get
             {
@@ -191,7 +189,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m5
+        public Int32 t1m5
         {
             get
             {
@@ -203,7 +201,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m6
+        public Int32 t1m6
         {
             get
             {
@@ -215,7 +213,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m7
+        public Int32 t1m7
         {
             get
             {
@@ -227,7 +225,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m8
+        public Int32 t1m8
         {
             get
             {
@@ -239,7 +237,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m9
+        public Int32 t1m9
         {
             get
             {
@@ -251,7 +249,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t1m10
+        public Int32 t1m10
         {
             get
             {
@@ -266,7 +264,7 @@ namespace CalsaLin.Marksfolder.MarksReports
         /// <summary>
         /// Term 2 marks follow the same private, unchecked pattern as term 1.
         /// </summary>
-        Int32 t2m1
+        public Int32 t2m1
         {
             get
             {
@@ -278,7 +276,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m2
+        public Int32 t2m2
         {
             get
             {
@@ -290,7 +288,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m3
+        public Int32 t2m3
         {
             get
             {
@@ -302,7 +300,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m4
+        public Int32 t2m4
         {
             get
             {
@@ -314,7 +312,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m5
+        public Int32 t2m5
         {
             get
             {
@@ -326,7 +324,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m6
+        public Int32 t2m6
         {
             get
             {
@@ -338,7 +336,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m7
+        public Int32 t2m7
         {
             get
             {
@@ -350,7 +348,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m8
+        public Int32 t2m8
         {
             get
             {
@@ -362,7 +360,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m9
+        public Int32 t2m9
         {
             get
             {
@@ -374,7 +372,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t2m10
+        public Int32 t2m10
         {
             get
             {
@@ -389,7 +387,7 @@ namespace CalsaLin.Marksfolder.MarksReports
         /// <summary>
         /// Term 3 marks follow the same private, unchecked pattern.
         /// </summary>
-        Int32 t3m1
+        public Int32 t3m1
         {
             get
             {
@@ -401,7 +399,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m2
+        public Int32 t3m2
         {
             get
             {
@@ -413,7 +411,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m3
+        public Int32 t3m3
         {
             get
             {
@@ -425,7 +423,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m4
+        public Int32 t3m4
         {
             get
             {
@@ -437,7 +435,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m5
+        public Int32 t3m5
         {
             get
             {
@@ -449,7 +447,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m6
+        public Int32 t3m6
         {
             get
             {
@@ -461,7 +459,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m7
+        public Int32 t3m7
         {
             get
             {
@@ -473,7 +471,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m8
+        public Int32 t3m8
         {
             get
             {
@@ -485,7 +483,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m9
+        public Int32 t3m9
         {
             get
             {
@@ -497,7 +495,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t3m10
+        public Int32 t3m10
         {
             get
             {
@@ -512,7 +510,7 @@ namespace CalsaLin.Marksfolder.MarksReports
         /// <summary>
         /// Term 4 marks follow the same private, unchecked pattern.
         /// </summary>
-        Int32 t4m1
+        public Int32 t4m1
         {
             get
             {
@@ -524,7 +522,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m2
+        public Int32 t4m2
         {
             get
             {
@@ -536,7 +534,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m3
+        public Int32 t4m3
         {
             get
             {
@@ -548,7 +546,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m4
+        public Int32 t4m4
         {
             get
             {
@@ -560,7 +558,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m5
+        public Int32 t4m5
         {
             get
             {
@@ -572,7 +570,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m6
+        public Int32 t4m6
         {
             get
             {
@@ -584,7 +582,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m7
+        public Int32 t4m7
         {
             get
             {
@@ -596,7 +594,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m8
+        public Int32 t4m8
         {
             get
             {
@@ -608,7 +606,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m9
+        public Int32 t4m9
         {
             get
             {
@@ -620,7 +618,7 @@ namespace CalsaLin.Marksfolder.MarksReports
             }
         }
 
-        Int32 t4m10
+        public Int32 t4m10
         {
             get
             {
