@@ -69,9 +69,9 @@ namespace CalsaLin.MainClass
                 "WHERE schoolName_str = '" + encryptedSchoolName + "' AND s" + subjectNo + " = " + Program.subjectSpecialstr + " AND child_status_int = 1 ORDER BY gradeName_str, child_surname_str, child_known_as_str";
             _namesNewSQL = "SELECT child_id_int, child_Language_int, child_surname_str, child_known_as_str, gradeName_str FROM mbk_Child_table " +
                 "WHERE schoolName_str = '" + encryptedSchoolName + "' AND s" + subjectNo + " = " + Program.subjectSpecialstr + " AND child_status_int = 2 order by gradeName_str, child_surname_str, child_known_as_str";
-            _maxMarkSQLstr = "SELECT * FROM maxMark_bin_table WHERE schoolName_str = '" + encryptedSchoolName + "' AND subject_id_int = " +
+            _maxMarkSQLstr = "SELECT * FROM mbk_MaxMark_bin_table WHERE schoolName_str = '" + encryptedSchoolName + "' AND subject_id_int = " +
                 Program.XSub.subjectNumberInteger + " AND term_id_int = " + Program.XTerm.termNumberInteger + " AND subjectSpec_str = " + Program.subjectSpecialstr;
-            _markBookSQLstr = "SELECT * FROM mark_bin_table WHERE schoolName_str = '" + encryptedSchoolName + "' AND child_id_int = # AND subject_id_int = " +
+            _markBookSQLstr = "SELECT * FROM mbk_Mark_bin_table WHERE schoolName_str = '" + encryptedSchoolName + "' AND child_id_int = # AND subject_id_int = " +
                 Program.XSub.subjectNumberInteger + " AND subjectSpec_str = '" + escapeSql(Program.subjectSpecialstr) + "' AND term_id_int = " + Program.XTerm.termNumberInteger;
             return true;
         }
