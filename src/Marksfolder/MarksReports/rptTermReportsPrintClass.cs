@@ -262,7 +262,7 @@ namespace CalsaLin.Marksfolder.MarksReports
         }
 
         /// <summary>
-        /// Term 2 marks follow the same private, unchecked pattern as term 1.
+        /// Term 2 marks follow the same public, unchecked pattern as term 1.
         /// </summary>
         public Int32 t2m1
         {
@@ -385,7 +385,7 @@ namespace CalsaLin.Marksfolder.MarksReports
         }
 
         /// <summary>
-        /// Term 3 marks follow the same private, unchecked pattern.
+        /// Term 3 marks follow the same public, unchecked pattern.
         /// </summary>
         public Int32 t3m1
         {
@@ -508,7 +508,7 @@ namespace CalsaLin.Marksfolder.MarksReports
         }
 
         /// <summary>
-        /// Term 4 marks follow the same private, unchecked pattern.
+        /// Term 4 marks follow the same public, unchecked pattern.
         /// </summary>
         public Int32 t4m1
         {
